@@ -1,0 +1,624 @@
+using System.Linq;
+
+namespace rentaLio
+{
+    public partial class rentaLio : System.Windows.Forms.Form
+    {
+        /// <summary>
+        /// Creates a logo placeholder on the selected section and registers it in m_lstPictures.
+        /// The image shown is a background placeholder; the resource name is kept in resource.
+        /// </summary>
+        void NewLogo(string p_strResource, string p_strAlignment, int p_iId, int p_iWidth, int p_iHeight, int p_iX, int p_iY,
+            bool p_bConditioned = false, string l_strCondition = "", string l_strCondResource = "", string l_strcondValue = "")
+        {
+            picture_item location = new picture_item();
+
+            location.widget = new TransparentPictureBox();
+            // section_id records the tab index at creation time and is used as an index into
+            // m_lstSections.
+            location.section_id = document_sections_tabs.SelectedIndex;
+            location.alignment = "left";
+            location.widget.Visible = true;
+            // Pre-increment makes the first logo "pic_1".
+            location.widget.Name = "pic_" + ++m_iPicCnt;
+            location.widget.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            location.pic_type = types_pictures.logo;
+            location.widget.Image = global::rentaLio.Properties.Resources.logo_background;
+            location.widget.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            location.widget.Cursor = System.Windows.Forms.Cursors.Arrow;
+            location.widget.Location = new System.Drawing.Point(p_iX, p_iY);
+            location.widget.Size = new System.Drawing.Size(p_iWidth, p_iHeight);
+            location.widget.MouseMove += new System.Windows.Forms.MouseEventHandler(this.DragControl_Drag);
+            location.widget.MouseDown += new System.Windows.Forms.MouseEventHandler(this.DragControl_MouseDown);
+            location.widget.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.Widget_selected_Click);
+            location.widget.MouseUp += new System.Windows.Forms.MouseEventHandler(this.DragControl_MouseUp);
+            location.widget.MouseLeave += new System.EventHandler(this.DragControl_MouseLeave);
+            // This overwrites the "left" default set above with the caller's alignment.
+            location.alignment = p_strAlignment;
+            location.orientation = "Horizontal";
+            location.widget_id = p_iId;
+            location.cond_enable = p_bConditioned;
+            location.condition = l_strCondition;
+            location.cond_resource = l_strCondResource;
+            location.cond_value = l_strcondValue;
+
+            location.resource = p_strResource;
+
+            widget_field_cmbbx.SelectedItem = 2;
+
+            m_lstPictures.Add(location);
+
+            m_lstSections[location.section_id].section.Controls.Add(location.widget);
+
+            widget_width_num.Enabled = true;
+            widget_height_num.Enabled = true;
+            widget_xpos_num.Enabled = true;
+            widget_ypos_num.Enabled = true;
+            widget_aligncenter_chkbtn.Enabled = true;
+            widget_alignleft_chkbtn.Enabled = true;
+            widget_alignright_chkbtn.Enabled = true;
+            widget_fontbold_chkbtn.Enabled = true;
+            widget_fontsize_num.Enabled = true;
+            widget_font_cmbbox.Enabled = true;
+            widget_fontitalic_chkbtn.Enabled = true;
+            widget_orientation_cmbbox.Enabled = true;
+
+            // Parent is the section panel only after the Controls.Add above, so this call must
+            // stay after it or Parent is null.
+            location.widget.Parent.Focus();
+        }
+
+        /// <summary>
+        /// Same as NewLogo but for seals, with a fixed size and the "seal_" name prefix.
+        /// </summary>
+        void NewSeal(string p_strResource, string p_strAlignment, int p_iId, int p_iWidth, int p_iHeight, int p_iX, int p_iY,
+            bool p_bConditioned = false, string l_strCondition = "", string l_strCondResource = "", string l_strcondValue = "")
+        {
+            picture_item location = new picture_item();
+
+            location.widget = new TransparentPictureBox();
+            location.section_id = document_sections_tabs.SelectedIndex;
+            location.alignment = "left";
+            location.widget.Visible = true;
+
+            location.widget.Name = "seal_" + ++m_iSealCnt;
+            location.widget.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            location.widget.Image = global::rentaLio.Properties.Resources.seal_background;
+            location.widget.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            location.widget.Cursor = System.Windows.Forms.Cursors.Arrow;
+            location.widget.MouseMove += new System.Windows.Forms.MouseEventHandler(DragControl_Drag);
+            location.widget.MouseDown += new System.Windows.Forms.MouseEventHandler(DragControl_MouseDown);
+            location.widget.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(Widget_selected_Click);
+            location.widget.MouseUp += new System.Windows.Forms.MouseEventHandler(DragControl_MouseUp);
+            location.widget.MouseLeave += new System.EventHandler(DragControl_MouseLeave);
+
+            location.widget.Location = new System.Drawing.Point(p_iX, p_iY);
+            // Seals are always 64 x 64 px, which is 8 x 8 in spin-box units, whatever size the
+            // caller asks for.
+            location.widget.Size = new System.Drawing.Size(64, 64);
+            location.pic_type = types_pictures.seal;
+            // This overwrites the "left" default set above with the caller's alignment.
+            location.alignment = p_strAlignment;
+            location.orientation = "Horizontal";
+            location.widget_id = p_iId;
+            location.cond_enable = p_bConditioned;
+            location.condition = l_strCondition;
+            location.cond_resource = l_strCondResource;
+            location.cond_value = l_strcondValue;
+
+            location.resource = p_strResource;
+
+            widget_field_cmbbx.SelectedItem = 7;
+
+            m_lstPictures.Add(location);
+
+            m_lstSections[location.section_id].section.Controls.Add(location.widget);
+
+            widget_width_num.Enabled = true;
+            widget_height_num.Enabled = true;
+            widget_xpos_num.Enabled = true;
+            widget_ypos_num.Enabled = true;
+            widget_aligncenter_chkbtn.Enabled = true;
+            widget_alignleft_chkbtn.Enabled = true;
+            widget_alignright_chkbtn.Enabled = true;
+            widget_fontbold_chkbtn.Enabled = true;
+            widget_fontsize_num.Enabled = true;
+            widget_font_cmbbox.Enabled = true;
+            widget_fontitalic_chkbtn.Enabled = true;
+            widget_orientation_cmbbox.Enabled = true;
+
+            // Parent is set by the Controls.Add above; moving this call earlier leaves Parent
+            // null.
+            location.widget.Parent.Focus();
+        }
+
+        /// <summary>
+        /// Resets the designer to one empty section and drops all labels, pictures and boxes.
+        /// </summary>
+        private void Newdocument_Click(object sender, System.EventArgs e)
+        {
+            document_sections_tabs.TabPages.Clear();
+
+            m_lstTabsSections.Clear();
+
+            // The list was just cleared, so the first tab of a new document is always "Design 1".
+            m_lstTabsSections.Add(new System.Windows.Forms.TabPage("Design " + (System.Convert.ToString(m_lstTabsSections.Count + 1))));
+            m_lstTabsSections.Last().BackColor = System.Drawing.Color.FromArgb(52, 73, 94);
+            m_lstTabsSections.Last().AutoScroll = true;
+
+            document_sections_tabs.TabPages.Add(m_lstTabsSections.Last());
+
+            section_item location = new section_item();
+            m_lstSections.Clear();
+
+            location.section = new System.Windows.Forms.Panel();
+            location.section.BackColor = System.Drawing.Color.White;
+            // Count is 0 here because of the Clear above, so this panel is always "Layout 1".
+            location.section.Name = "Layout " + (System.Convert.ToString(m_lstSections.Count + 1));
+            location.section.Padding = new System.Windows.Forms.Padding(0, 0, 0, 0);
+            // The first panel starts at 0 x 0 px, so the widget position limits set below are 0
+            // until a size is entered.
+            location.section.Size = new System.Drawing.Size(0, 0);
+            // The panel is centred horizontally with a 10 px top margin: a 1000 px tab control and
+            // a 400 px panel give x = 300.
+            location.section.Location = new System.Drawing.Point((document_sections_tabs.Size.Width - location.section.Width) / 2, 10);
+            location.section.BackgroundImage = global::rentaLio.Properties.Resources.FondoMilimetrado;
+            location.section.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+
+            m_lstSections.Add(location);
+
+            m_lstTabsSections.Last().Controls.Add(m_lstSections.Last().section);
+
+            m_lstLabels.Clear();
+            m_lstPictures.Clear();
+            m_lstBoxes.Clear();
+
+            shortcut_addsection.Enabled = true;
+            shortcut_removesection.Enabled = true;
+            shortcut_addlabel.Enabled = true;
+            shortcut_addentry.Enabled = true;
+            shortcut_addbox.Enabled = true;
+            shortcut_addpicture.Enabled = true;
+            shortcut_addseal.Enabled = true;
+            shortcut_addbarcode.Enabled = true;
+
+            // These limits use the document values before they are zeroed further down.
+            section_xpos_num.Maximum = document_width_num.Value;
+            section_ypos_num.Maximum = document_height_num.Value;
+
+            section_name_txtbox.Enabled = true;
+            section_height_num.Enabled = true;
+            section_width_num.Enabled = true;
+            section_xpos_num.Enabled = true;
+            section_ypos_num.Enabled = true;
+            section_condition_cmbbox.Enabled = true;
+            section_fieldcond_cmbbox.Enabled = true;
+            section_valuecond_txtbox.Enabled = true;
+
+            widget_condition_cmbbox.Enabled = true;
+            widget_fieldcond_cmbbox.Enabled = true;
+            widget_valuecond_txtbox.Enabled = true;
+
+            document_orientation_cmbbox.SelectedIndex = 0;
+
+            widget_xpos_num.Maximum = m_lstSections[document_sections_tabs.SelectedIndex].section.Width;
+            widget_ypos_num.Maximum = m_lstSections[document_sections_tabs.SelectedIndex].section.Height;
+
+            // All sizes go back to 0 before the newDocument form is shown. That form is handed the
+            // document width, height and name controls.
+            document_width_num.Value = 0;
+            document_height_num.Value = 0;
+            section_width_num.Value = 0;
+            section_height_num.Value = 0;
+
+            System.Windows.Forms.Form f = new newDocument(document_width_num, document_height_num, document_name_txtbox);
+
+            f.Show();
+
+            // This sends a click to the new page so the UI treats it as the active section.
+            InvokeOnClick(m_lstTabsSections.Last(), e);
+
+            m_iItemSelected.Clear();
+        }
+
+        /// <summary>
+        /// Clears the selection and loads the chosen section's name, size, condition and type into
+        /// the section controls.
+        /// </summary>
+        private void Document_sections_tabs_Selected(object sender, System.Windows.Forms.TabControlEventArgs e)
+        {
+            // SelectedIndex is -1 when the tab control has no pages, for example right after
+            // TabPages.Clear.
+            if (document_sections_tabs.SelectedIndex >= 0)
+            {
+                m_iItemSelected.Clear();
+
+                m_lstSections[document_sections_tabs.SelectedIndex].section.Controls.Remove(m_selectedBox);
+
+                if (m_lstLabels.Count > 0)
+                {
+                    for (int l_iCounter = 0; l_iCounter < m_lstLabels.Count; l_iCounter++)
+                        m_lstLabels[l_iCounter].widget.BorderStyle = System.Windows.Forms.BorderStyle.None;
+                }
+
+                if (m_lstPictures.Count > 0)
+                {
+                    for (int l_iCounter = 0; l_iCounter < m_lstPictures.Count; l_iCounter++)
+                        m_lstPictures[l_iCounter].widget.BorderStyle = System.Windows.Forms.BorderStyle.None;
+                }
+
+                if (m_lstBoxes.Count > 0)
+                {
+                    for (int l_iCounter = 0; l_iCounter < m_lstBoxes.Count; l_iCounter++)
+                        m_lstBoxes[l_iCounter].widget.BorderStyle = System.Windows.Forms.BorderStyle.None;
+                }
+
+                section_name_txtbox.Text = m_lstTabsSections[document_sections_tabs.SelectedIndex].Text;
+                // Integer division back to spin-box units truncates, so a 403 px panel shows 50.
+                section_width_num.Value = m_lstSections[document_sections_tabs.SelectedIndex].section.Width / 8;
+                section_height_num.Value = m_lstSections[document_sections_tabs.SelectedIndex].section.Height / 8;
+
+                widget_xpos_num.Maximum = m_lstSections[document_sections_tabs.SelectedIndex].section.Width;
+                widget_ypos_num.Maximum = m_lstSections[document_sections_tabs.SelectedIndex].section.Height;
+
+                if (m_lstSections[document_sections_tabs.SelectedIndex].cond_enable)
+                {
+                    // The stored condition maps to the combo index as "none" = 0, "equal" = 1,
+                    // "not equal" = 2. Any other string leaves the combo as it was.
+                    if (m_lstSections[document_sections_tabs.SelectedIndex].condition == "none")
+                        section_condition_cmbbox.SelectedIndex = 0;
+                    else if (m_lstSections[document_sections_tabs.SelectedIndex].condition == "equal")
+                        section_condition_cmbbox.SelectedIndex = 1;
+                    else if (m_lstSections[document_sections_tabs.SelectedIndex].condition == "not equal")
+                        section_condition_cmbbox.SelectedIndex = 2;
+
+                    section_fieldcond_cmbbox.SelectedItem = m_lstSections[document_sections_tabs.SelectedIndex].cond_resource;
+                    section_valuecond_txtbox.Text = m_lstSections[document_sections_tabs.SelectedIndex].cond_value;
+                }
+                else
+                {
+                    section_condition_cmbbox.SelectedIndex = 0;
+                    section_fieldcond_cmbbox.SelectedIndex = 0;
+                    section_valuecond_txtbox.Text = "";
+                }
+
+                // The section type comes from the tab Name. Only "RESUME" and "WEIGHT" select a
+                // type; any other name falls back to index 0. Renaming a section to one of these
+                // words changes its type.
+                if (m_lstTabsSections[document_sections_tabs.SelectedIndex].Name == "RESUME" || m_lstTabsSections[document_sections_tabs.SelectedIndex].Name == "WEIGHT")
+                    section_type_cmbbox.SelectedItem = m_lstTabsSections[document_sections_tabs.SelectedIndex].Name;
+                else
+                    section_type_cmbbox.SelectedIndex = 0;
+            }
+        }
+
+        /// <summary>
+        /// Copies the document width into the current section, capped at 448 units.
+        /// </summary>
+        private void Document_width_num_ValueChanged(object sender, System.EventArgs e)
+        {
+            // While m_bOpening is true these handlers leave the panel and the limits alone, so
+            // loading values into the spin boxes does not feed back into the layout.
+            if (m_bOpening == false)
+            {
+                section_width_num.Value = document_width_num.Value;
+
+                // The section width is capped at 448 units, which is 3584 px. The assignment above
+                // has already fired the width handler once with the unclamped value.
+                if (section_width_num.Value > 448)
+                    section_width_num.Value = 448;
+
+                // The panel is re-centred with its current width. The section width handler has
+                // already run synchronously from the assignment above.
+                m_lstSections[document_sections_tabs.SelectedIndex].section.Location = new System.Drawing.Point((document_sections_tabs.Size.Width - m_lstSections[document_sections_tabs.SelectedIndex].section.Width) / 2, 10);
+                section_xpos_num.Maximum = section_width_num.Value;
+                widget_xpos_num.Maximum = section_width_num.Value * 8;
+            }
+        }
+
+        /// <summary>
+        /// Unlike width, height is copied without a cap. The position limits are set in pixels (x
+        /// 8).
+        /// </summary>
+        private void Document_height_num_ValueChanged(object sender, System.EventArgs e)
+        {
+            if (m_bOpening == false)
+            {
+                section_height_num.Value = document_height_num.Value;
+                m_lstSections[document_sections_tabs.SelectedIndex].section.Location = new System.Drawing.Point((document_sections_tabs.Size.Width - m_lstSections[document_sections_tabs.SelectedIndex].section.Width) / 2, 10);
+                section_ypos_num.Maximum = document_height_num.Value;
+                widget_ypos_num.Maximum = document_height_num.Value * 8;
+            }
+        }
+
+        /// <summary>
+        /// Re-centres the current section when the tab control changes size.
+        /// </summary>
+        private void Document_sections_tabs_Resize(object sender, System.EventArgs e)
+        {
+            if (m_bOpening == false)
+            {
+                if (m_lstSections.Count > 0)
+                {
+                    m_lstSections[document_sections_tabs.SelectedIndex].section.Location = new System.Drawing.Point((document_sections_tabs.Size.Width - m_lstSections[document_sections_tabs.SelectedIndex].section.Width) / 2, 10);
+
+                    // A zero width or height is skipped. Otherwise the Maximum drops to 0, and
+                    // NumericUpDown pulls its current value down to the new Maximum.
+                    if (((System.Windows.Forms.Control)sender).Width != 0)
+                        widget_xpos_num.Maximum = (decimal)((System.Windows.Forms.Control)sender).Width;
+
+                    if (((System.Windows.Forms.Control)sender).Height != 0)
+                        widget_ypos_num.Maximum = (decimal)((System.Windows.Forms.Control)sender).Height;
+                }
+            }
+        }
+
+        private void Section_name_txtbox_TextChanged(object sender, System.EventArgs e)
+        {
+            // Name is set as well as Text because the Selected handler reads Name to pick the
+            // section type.
+            m_lstTabsSections[document_sections_tabs.SelectedIndex].Name = section_name_txtbox.Text;
+            m_lstTabsSections[document_sections_tabs.SelectedIndex].Text = section_name_txtbox.Text;
+        }
+
+        /// <summary>
+        /// Converts the spin-box width to pixels, re-centres the panel and updates the widget
+        /// position limits.
+        /// </summary>
+        private void Section_width_num_ValueChanged(object sender, System.EventArgs e)
+        {
+            if (m_bOpening == false)
+            {
+                // Spin-box units are eighths of a panel pixel width: a value of 50 gives a 400 px
+                // panel. Every size and position conversion in this form uses the same factor of
+                // 8.
+                m_lstSections[document_sections_tabs.SelectedIndex].section.Width = System.Convert.ToInt32(section_width_num.Value) * 8;
+                m_lstSections[document_sections_tabs.SelectedIndex].section.Location = new System.Drawing.Point((document_sections_tabs.Size.Width - m_lstSections[document_sections_tabs.SelectedIndex].section.Width) / 2, 10);
+
+                widget_xpos_num.Maximum = m_lstSections[document_sections_tabs.SelectedIndex].section.Width;
+                widget_ypos_num.Maximum = m_lstSections[document_sections_tabs.SelectedIndex].section.Height;
+            }
+        }
+
+        /// <summary>
+        /// Converts the spin-box height to pixels and updates the widget position limits. The x
+        /// position is recomputed from width only.
+        /// </summary>
+        private void Section_height_num_ValueChanged(object sender, System.EventArgs e)
+        {
+            if (m_bOpening == false)
+            {
+                m_lstSections[document_sections_tabs.SelectedIndex].section.Height = System.Convert.ToInt32(section_height_num.Value) * 8;
+                m_lstSections[document_sections_tabs.SelectedIndex].section.Location = new System.Drawing.Point((document_sections_tabs.Size.Width - m_lstSections[document_sections_tabs.SelectedIndex].section.Width) / 2, 10);
+
+                widget_xpos_num.Maximum = m_lstSections[document_sections_tabs.SelectedIndex].section.Width;
+                widget_ypos_num.Maximum = m_lstSections[document_sections_tabs.SelectedIndex].section.Height;
+            }
+        }
+
+        /// <summary>
+        /// Appends a section sized to the document and selects it.
+        /// </summary>
+        private void Shortcut_addsection_Click(object sender, System.EventArgs e)
+        {
+            m_lstTabsSections.Add(new System.Windows.Forms.TabPage("Section " + (System.Convert.ToString(m_lstTabsSections.Count + 1))));
+            m_lstTabsSections.Last().BackColor = System.Drawing.Color.FromArgb(52, 73, 94);
+            m_lstTabsSections.Last().AutoScroll = true;
+
+            document_sections_tabs.TabPages.Add(m_lstTabsSections.Last());
+
+            section_item location = new section_item();
+
+            location.section = new System.Windows.Forms.Panel();
+            location.section.BackColor = System.Drawing.Color.White;
+            // The panel name uses the count before the Add, so the third section gets "Layout 3".
+            location.section.Name = "Layout " + (System.Convert.ToString(m_lstSections.Count + 1));
+            location.section.Padding = new System.Windows.Forms.Padding(0, 0, 0, 0);
+            // A new section takes the document size converted to pixels: a 50 x 30 document gives
+            // a 400 x 240 px panel.
+            location.section.Size = new System.Drawing.Size(System.Convert.ToInt32(document_width_num.Value * 8), System.Convert.ToInt32(document_height_num.Value * 8));
+            location.section.Location = new System.Drawing.Point((document_sections_tabs.Size.Width - location.section.Width) / 2, 10);
+            location.section.BackgroundImage = global::rentaLio.Properties.Resources.FondoMilimetrado;
+            location.section.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+
+            m_lstSections.Add(location);
+
+            m_lstTabsSections.Last().Controls.Add(m_lstSections.Last().section);
+            // Setting SelectedIndex raises the Selected handler, which indexes m_lstSections with
+            // the new index. The section therefore has to be in m_lstSections (above) before this
+            // line runs.
+            document_sections_tabs.SelectedIndex = document_sections_tabs.TabPages.Count - 1;
+
+            widget_xpos_num.Maximum = m_lstSections[document_sections_tabs.SelectedIndex].section.Width;
+            widget_ypos_num.Maximum = m_lstSections[document_sections_tabs.SelectedIndex].section.Height;
+            section_name_txtbox.Enabled = true;
+            section_height_num.Enabled = true;
+            section_width_num.Enabled = true;
+            section_xpos_num.Enabled = true;
+            section_ypos_num.Enabled = true;
+            section_condition_cmbbox.Enabled = true;
+            section_fieldcond_cmbbox.Enabled = true;
+            section_valuecond_txtbox.Enabled = true;
+            section_valuecond_txtbox.Text = "";
+            section_fieldcond_cmbbox.SelectedIndex = 0;
+            section_condition_cmbbox.SelectedIndex = 0;
+            section_type_cmbbox.SelectedIndex = 0;
+            m_iItemSelected.Clear();
+        }
+
+        /// <summary>
+        /// Removes the selected section from the tab list, the section list and the tab control
+        /// together.
+        /// </summary>
+        private void Shortcut_removesection_Click(object sender, System.EventArgs e)
+        {
+            // The last section is never removed, so index 0 always exists for the other handlers.
+            if (m_lstSections.Count > 1)
+            {
+                // The three parallel collections must drop the same index. Both lists are cleared
+                // before the tab page because removing the page changes SelectedIndex; removing
+                // the page first would make the lists drop a different entry.
+                m_lstSections.RemoveAt(document_sections_tabs.SelectedIndex);
+                m_lstTabsSections.RemoveAt(document_sections_tabs.SelectedIndex);
+                document_sections_tabs.TabPages.RemoveAt(document_sections_tabs.SelectedIndex);
+                m_iItemSelected.Clear();
+            }
+        }
+
+        /// <summary>
+        /// Adds a label to the current section and makes it the only selected item.
+        /// </summary>
+        private void Shortcut_addlabel_Click(object sender, System.EventArgs e)
+        {
+            label_item location;
+
+            item_selected l_structItem;
+
+            // Selected items are painted back to black before the selection list is cleared. After
+            // the Clear below, their indexes are lost.
+            for (int l_iCounter = 0; l_iCounter < m_iItemSelected.Count(); l_iCounter++)
+            {
+                if (m_iItemSelected[l_iCounter].type == types_items.lbl || m_iItemSelected[l_iCounter].type == types_items.txtbox)
+                    m_lstLabels[m_iItemSelected[l_iCounter].idx].widget.ForeColor = System.Drawing.Color.Black;
+                else if (m_iItemSelected[l_iCounter].type == types_items.picture)
+                    m_lstPictures[m_iItemSelected[l_iCounter].idx].widget.ForeColor = System.Drawing.Color.Black;
+                else if (m_iItemSelected[l_iCounter].type == types_items.box)
+                    m_lstBoxes[m_iItemSelected[l_iCounter].idx].widget.ForeColor = System.Drawing.Color.Black;
+            }
+
+            m_iItemSelected.Clear();
+
+            // Removing the overlay from the current panel drops the old selection frame before a
+            // new one is placed.
+            m_lstSections[document_sections_tabs.SelectedIndex].section.Controls.Remove(m_selectedBox);
+
+            location = new label_item();
+            location.widget = new TransparentLabel();
+            location.section_id = document_sections_tabs.SelectedIndex;
+            location.widget.Visible = true;
+            location.widget.BackColor = System.Drawing.Color.Transparent;
+            location.widget.Text = "texto";
+            location.widget.Font = new System.Drawing.Font(location.widget.Font.FontFamily, 12, location.widget.Font.Style);
+            location.font = widget_font_cmbbox.SelectedItem.ToString();
+            location.font_size = System.Convert.ToInt32(widget_fontsize_num.Value);
+            location.orientation = "horizontal";
+            location.widget.Name = "lbl_" + ++m_iLblCnt;
+            location.widget.TextAlign = System.Drawing.ContentAlignment.TopLeft;
+            location.widget.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            location.widget.BackColor = System.Drawing.Color.Transparent;
+            location.widget.MouseMove += new System.Windows.Forms.MouseEventHandler(DragControl_Drag);
+            location.widget.MouseDown += new System.Windows.Forms.MouseEventHandler(DragControl_MouseDown);
+            location.widget.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(Widget_selected_Click);
+            location.widget.MouseUp += new System.Windows.Forms.MouseEventHandler(DragControl_MouseUp);
+            location.widget.MouseLeave += new System.EventHandler(DragControl_MouseLeave);
+            location.type = types_items.lbl;
+            location.id = -1;
+            m_lstLabels.Add(location);
+            m_lstSections[location.section_id].section.Controls.Add(location.widget);
+
+            l_structItem = new item_selected();
+            // txtbox stays as the type only if no label matches the name; the loop sets lbl on a
+            // match.
+            l_structItem.type = types_items.txtbox;
+            for (int l_iCounter = 0; l_iCounter < m_lstLabels.Count; l_iCounter++)
+            {
+                // Labels are matched by widget Name, which is unique because the counter above
+                // only grows. The new label is the last entry, so this finds idx = Count - 1.
+                if (m_lstLabels[l_iCounter].widget.Name == location.widget.Name)
+                {
+                    l_structItem.idx = l_iCounter;
+                    l_structItem.type = types_items.lbl;
+
+                    widget_fontsize_num.Value = m_lstLabels[l_iCounter].font_size;
+                    widget_font_cmbbox.SelectedItem = m_lstLabels[l_iCounter].font;
+                }
+            }
+
+            m_iItemSelected.Add(l_structItem);
+
+            widget_width_num.Enabled = true;
+            widget_height_num.Enabled = true;
+            widget_xpos_num.Enabled = true;
+            widget_ypos_num.Enabled = true;
+            widget_aligncenter_chkbtn.Enabled = true;
+            widget_alignleft_chkbtn.Enabled = true;
+            widget_alignright_chkbtn.Enabled = true;
+            widget_fontbold_chkbtn.Enabled = true;
+            widget_fontsize_num.Enabled = true;
+            widget_font_cmbbox.Enabled = true;
+            widget_fontitalic_chkbtn.Enabled = true;
+            widget_orientation_cmbbox.Enabled = true;
+
+            widget_field_cmbbx.Items.Clear();
+            widget_field_cmbbx.Items.AddRange(m_collLine);
+            widget_field_cmbbx.SelectedIndex = 1;
+            widget_linewidth_num.Enabled = false;
+
+            widget_text_txtbox.Enabled = true;
+            widget_id_txtbox.Enabled = false;
+            widget_field_cmbbx.Enabled = false;
+            widget_type_cmbbx.Enabled = false;
+            widget_codebar_cmbbx.Enabled = false;
+
+            widget_posBL_btn.Enabled = true;
+            widget_posB_btn.Enabled = true;
+            widget_posBR_btn.Enabled = true;
+            widget_posTL_btn.Enabled = true;
+            widget_posT_btn.Enabled = true;
+            widget_posTR_btn.Enabled = true;
+            widget_posL_btn.Enabled = true;
+            widget_posC_btn.Enabled = true;
+            widget_posR_btn.Enabled = true;
+
+            // Pixel size is shown in spin-box units, so a 100 px wide label shows 12.
+            widget_width_num.Value = location.widget.Size.Width / 8;
+            widget_height_num.Value = location.widget.Size.Height / 8;
+            widget_alignleft_chkbtn.Checked = location.widget.TextAlign == System.Drawing.ContentAlignment.TopLeft;
+            widget_aligncenter_chkbtn.Checked = location.widget.TextAlign == System.Drawing.ContentAlignment.TopCenter;
+            widget_alignright_chkbtn.Checked = location.widget.TextAlign == System.Drawing.ContentAlignment.TopRight;
+            widget_text_txtbox.Text = location.widget.Text;
+            widget_fontbold_chkbtn.Checked = location.widget.Font.Bold;
+            widget_fontitalic_chkbtn.Checked = location.widget.Font.Italic;
+            widget_field_cmbbx.Items.Clear();
+            widget_field_cmbbx.Items.AddRange(m_collLine);
+            widget_field_cmbbx.SelectedIndex = 0;
+            widget_fontsize_num.Value = location.font_size;
+            widget_font_cmbbox.SelectedItem = location.font;
+
+            if (m_lstLabels[l_structItem.idx].cond_enable)
+            {
+                // Same mapping as for sections: "none" = 0, "equal" = 1, "not equal" = 2.
+                if (location.condition == "none")
+                    widget_condition_cmbbox.SelectedIndex = 0;
+                else if (location.condition == "equal")
+                    widget_condition_cmbbox.SelectedIndex = 1;
+                else if (location.condition == "not equal")
+                    widget_condition_cmbbox.SelectedIndex = 2;
+
+                widget_fieldcond_cmbbox.SelectedItem = location.cond_resource;
+                widget_valuecond_txtbox.Text = location.cond_value;
+            }
+            else
+            {
+                widget_condition_cmbbox.SelectedIndex = 0;
+                widget_fieldcond_cmbbox.SelectedIndex = 0;
+                widget_valuecond_txtbox.Text = "";
+            }
+
+            m_selectedBox.Name = "SelBox";
+            m_selectedBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            m_selectedBox.BackColor = System.Drawing.Color.Transparent;
+            m_selectedBox.Paint += new System.Windows.Forms.PaintEventHandler(this.DrawBox_paint);
+            m_selectedBox.MouseUp += new System.Windows.Forms.MouseEventHandler(this.DragControl_MouseUp);
+
+            // m_selectedBox is a single shared overlay. It is moved onto the new label's bounds
+            // and re-added to the current section's panel.
+            m_selectedBox.Location = location.widget.Location;
+            m_selectedBox.Size = location.widget.Size;
+            // This green foreground marks the selected label. The loop at the top of this method
+            // resets it to black.
+            location.widget.ForeColor = System.Drawing.Color.FromArgb(255, 6, 128, 35);
+            m_lstSections[document_sections_tabs.SelectedIndex].section.Controls.Add(m_selectedBox);
+        }
+    }
+}
