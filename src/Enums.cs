@@ -17,5 +17,25 @@ internal enum types_pictures
     logo,
     seal,
     barcode,
-    box
+    box,
+    qr
+}
+
+/// <summary>
+/// Indexes of the widget and section condition combos.
+/// </summary>
+internal enum cond_type
+{
+    cond_none,
+    cond_equal,
+    cond_not_equal
+}
+
+/// <summary>
+/// Indexes of widget_orientation_cmbbox.
+/// </summary>
+internal enum orientation_type
+{
+    horizontal,
+    vertical
 }

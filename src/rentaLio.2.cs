@@ -146,8 +146,6 @@ namespace rentaLio
             m_lstTabsSections.Last().BackColor = System.Drawing.Color.FromArgb(52, 73, 94);
             m_lstTabsSections.Last().AutoScroll = true;
 
-            document_sections_tabs.TabPages.Add(m_lstTabsSections.Last());
-
             section_item location = new section_item();
             m_lstSections.Clear();
 
@@ -166,6 +164,10 @@ namespace rentaLio
             location.section.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 
             m_lstSections.Add(location);
+
+            // Under Mono the first page added to the empty tab control is selected at once, and
+            // the Selected handler reads m_lstSections, so the section is listed first.
+            document_sections_tabs.TabPages.Add(m_lstTabsSections.Last());
 
             m_lstTabsSections.Last().Controls.Add(m_lstSections.Last().section);
 

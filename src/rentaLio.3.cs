@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO.Ports;
 using System.Xml.Serialization;
-using TD_GT_1000_Communication;
 
 namespace rentaLio
 {

@@ -614,6 +614,20 @@ namespace rentaLio
         }
 
         /// <summary>
+        /// The section condition controls store their edits only while m_bMoused is set, that is
+        /// while one of them has the focus.
+        /// </summary>
+        private void Section_cmbbox_Enter(object sender, EventArgs e)
+        {
+            m_bMoused = true;
+        }
+
+        private void Section_cmbbox_Leave(object sender, EventArgs e)
+        {
+            m_bMoused = false;
+        }
+
+        /// <summary>
         /// Choosing any type but the first makes the section conditional. It is named after the
         /// type and shown when the first data field equals the type's name. Index 0 leaves the
         /// section untouched. This handler runs without the m_bMoused and m_bOpening checks.

@@ -11,6 +11,7 @@ using System.Net.Mail;
 using System.Drawing.Drawing2D;
 using System.Data.SqlClient;
 using System.Windows.Forms.VisualStyles;
+using System.Xml;
 
 /*
  * Report label - crux
@@ -428,13 +429,12 @@ namespace rentaLio
                             " value2=" + '"' + m_lstSections[i].cond_value + '"' + ">");
                     }
 
-                    // Tab names come from m_lstTabsSections and conditions from m_lstSections
-                    // under the same index, so both lists must hold the sections in the same
-                    // order. Size and position come from the section spinners, so every section
-                    // gets the spinners' current values.
+                    // Tab names come from m_lstTabsSections and conditions and sizes from
+                    // m_lstSections under the same index, so both lists must hold the sections in
+                    // the same order. The position comes from the section spinners.
                     tw.WriteLine("\t\t" + "<section name=" + '"' + m_lstTabsSections[i].Text + '"' +
-                        " width=" + '"' + Convert.ToString(Decimal.Truncate(section_width_num.Value * 8)) + '"' +
-                        " height=" + '"' + Convert.ToString(Decimal.Truncate(section_height_num.Value * 8)) + '"' +
+                        " width=" + '"' + Convert.ToString(m_lstSections[i].section.Width) + '"' +
+                        " height=" + '"' + Convert.ToString(m_lstSections[i].section.Height) + '"' +
                         " x=" + '"' + Convert.ToString(Decimal.Truncate(section_xpos_num.Value * 8)) + '"' +
                         " y=" + '"' + Convert.ToString(Decimal.Truncate(section_ypos_num.Value * 8)) + '"' + ">");
 
@@ -632,6 +632,114 @@ namespace rentaLio
         {
             // Only shows the dialog.
             openFileDialog1.ShowDialog();
+        }
+
+        //Open the file
+        private void OpenFileDialog1_FileOk(object sender, CancelEventArgs e)
+        {
+            // The ValueChanged handlers leave the layout alone while the file is read, also when
+            // the read fails.
+            m_bOpening = true;
+            try
+            {
+                XmlDocument doc = new XmlDocument();
+                using (Stream stream = openFileDialog1.OpenFile())
+                    doc.Load(stream);
+                XmlElement report = doc.DocumentElement;
+
+                // The current layout is dropped as Newdocument_Click drops it.
+                document_sections_tabs.TabPages.Clear();
+                m_lstTabsSections.Clear();
+                m_lstSections.Clear();
+                m_lstLabels.Clear();
+                m_lstPictures.Clear();
+                m_lstBoxes.Clear();
+                m_iItemSelected.Clear();
+
+                shortcut_addsection.Enabled = true;
+                shortcut_removesection.Enabled = true;
+                shortcut_addlabel.Enabled = true;
+                shortcut_addentry.Enabled = true;
+                shortcut_addbox.Enabled = true;
+                shortcut_addpicture.Enabled = true;
+                shortcut_addseal.Enabled = true;
+                shortcut_addbarcode.Enabled = true;
+                widget_condition_cmbbox.Enabled = true;
+                widget_fieldcond_cmbbox.Enabled = true;
+                widget_valuecond_txtbox.Enabled = true;
+
+                document_name_txtbox.Text = report.GetAttribute("name");
+                document_width_num.Value = Convert.ToDecimal(report.GetAttribute("page_width"));
+                document_height_num.Value = Convert.ToDecimal(report.GetAttribute("page_height"));
+                document_orientation_cmbbox.SelectedIndex = report.GetAttribute("page_orientation") == "landscape" ? 1 : 0;
+
+                // A section or an item wrapped in <if> takes that condition.
+                foreach (XmlElement section in report.SelectNodes("section | if/section"))
+                {
+                    XmlElement cond = (XmlElement)section.ParentNode;
+                    NewSection(Convert.ToInt32(section.GetAttribute("width")), Convert.ToInt32(section.GetAttribute("height"))
+                        , Convert.ToInt32(section.GetAttribute("x")), Convert.ToInt32(section.GetAttribute("y")), section.GetAttribute("name")
+                        , cond.Name == "if", cond.GetAttribute("condition"), cond.GetAttribute("resource1"), cond.GetAttribute("value2"));
+
+                    foreach (XmlElement item in section.SelectNodes("item | if/item"))
+                    {
+                        cond = (XmlElement)item.ParentNode;
+                        bool bConditioned = cond.Name == "if";
+                        string strCondition = cond.GetAttribute("condition");
+                        string strCondResource = cond.GetAttribute("resource1");
+                        string strCondValue = cond.GetAttribute("value2");
+                        string strAlignment = item.GetAttribute("alignment");
+                        string strResource = item.GetAttribute("resource");
+                        int id = item.HasAttribute("id") ? Convert.ToInt32(item.GetAttribute("id")) : -1;
+                        int width = Convert.ToInt32(item.GetAttribute("width"));
+                        int height = Convert.ToInt32(item.GetAttribute("height"));
+                        int y = Convert.ToInt32(item.GetAttribute("y"));
+                        // The save writes the middle or the right edge for these alignments.
+                        int x = Convert.ToInt32(item.GetAttribute("x"));
+                        if (strAlignment == "center")
+                            x -= width / 2;
+                        else if (strAlignment == "right")
+                            x -= width;
+
+                        switch (item.GetAttribute("type"))
+                        {
+                            case "label":
+                                NewLabel(item.InnerText, strAlignment, item.GetAttribute("font"), width, height, x, y
+                                    , bConditioned, strCondition, strCondResource, strCondValue);
+                                break;
+                            case "field":
+                                NewEntry(strResource, id, strAlignment, item.GetAttribute("font"), width, height, x, y
+                                    , bConditioned, strCondition, strCondResource, strCondValue);
+                                break;
+                            case "shape":
+                                NewShape(strResource, id, strAlignment, Convert.ToInt32(item.GetAttribute("line_width")), width, height, x, y
+                                    , bConditioned, strCondition, strCondResource, strCondValue);
+                                break;
+                            case "logo":
+                                NewLogo(strResource, strAlignment, id, width, height, x, y
+                                    , bConditioned, strCondition, strCondResource, strCondValue);
+                                break;
+                            case "seal":
+                                NewSeal(strResource, strAlignment, id, width, height, x, y
+                                    , bConditioned, strCondition, strCondResource, strCondValue);
+                                break;
+                            case "barcode":
+                                NewBarcode(strResource, strAlignment, item.GetAttribute("orientation"), item.GetAttribute("barcode_type"), id, width, height, x, y
+                                    , bConditioned, strCondition, strCondResource, strCondValue);
+                                break;
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                m_bOpening = false;
+            }
+        }
+
+        private void SalirToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            Close();
         }
     }
 }

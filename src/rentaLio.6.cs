@@ -115,6 +115,61 @@ namespace rentaLio {
 			m_bIgnoreChange = false;
 		}
 
+		private void Widget_posTL_btn_Click(object sender, EventArgs e) { MoveSelection(0, 0); }
+		private void Widget_posT_btn_Click(object sender, EventArgs e) { MoveSelection(1, 0); }
+		private void Widget_posTR_btn_Click(object sender, EventArgs e) { MoveSelection(2, 0); }
+		private void Widget_posL_btn_Click(object sender, EventArgs e) { MoveSelection(0, 1); }
+		private void Widget_posC_btn_Click(object sender, EventArgs e) { MoveSelection(1, 1); }
+		private void Widget_posBL_btn_Click(object sender, EventArgs e) { MoveSelection(0, 2); }
+		private void Widget_posB_btn_Click(object sender, EventArgs e) { MoveSelection(1, 2); }
+
+		/// <summary>
+		/// This moves the whole selection by one offset so its bounding box meets the section at
+		/// p_iH across and p_iV down: 0 is the left or top edge, 1 the middle, 2 the right or
+		/// bottom edge.
+		/// </summary>
+		private void MoveSelection(int p_iH, int p_iV) {
+			int ileft = 9000, iright = 0;
+			int itop = 9000, ibottom = 0;
+
+			if (m_iItemSelected.Count() == 0) return;
+
+			Control widget = null;
+			for (int iI = 0; iI < m_iItemSelected.Count(); iI++) {
+				if (m_iItemSelected[iI].type == types_items.lbl || m_iItemSelected[iI].type == types_items.txtbox) widget = m_lstLabels[m_iItemSelected[iI].idx].widget;
+				else if (m_iItemSelected[iI].type == types_items.picture) widget = m_lstPictures[m_iItemSelected[iI].idx].widget;
+				else if (m_iItemSelected[iI].type == types_items.box) widget = m_lstBoxes[m_iItemSelected[iI].idx].widget;
+
+				if (widget.Location.X < ileft) ileft = widget.Location.X;
+				if (widget.Location.X + widget.Size.Width > iright) iright = widget.Location.X + widget.Size.Width;
+				if (widget.Location.Y < itop) itop = widget.Location.Y;
+				if (widget.Location.Y + widget.Size.Height > ibottom) ibottom = widget.Location.Y + widget.Size.Height;
+			}
+
+			// The free room beside the box, times 0, 1/2 or 1, is where its left and top edges go.
+			int idiffX = ileft - (m_lstSections[document_sections_tabs.SelectedIndex].section.Width - (iright - ileft)) * p_iH / 2;
+			int idiffY = itop - (m_lstSections[document_sections_tabs.SelectedIndex].section.Height - (ibottom - itop)) * p_iV / 2;
+
+			for (int iI = 0; iI < m_iItemSelected.Count(); iI++) {
+				if (m_iItemSelected[iI].type == types_items.lbl || m_iItemSelected[iI].type == types_items.txtbox) widget = m_lstLabels[m_iItemSelected[iI].idx].widget;
+				else if (m_iItemSelected[iI].type == types_items.picture) widget = m_lstPictures[m_iItemSelected[iI].idx].widget;
+				else if (m_iItemSelected[iI].type == types_items.box) widget = m_lstBoxes[m_iItemSelected[iI].idx].widget;
+
+				widget.Location = new Point(widget.Location.X - idiffX, widget.Location.Y - idiffY);
+				widget.Size = new Size(widget.Size.Width + 1, widget.Size.Height + 1);
+				widget.Size = new Size(widget.Size.Width - 1, widget.Size.Height - 1);
+			}
+
+			m_selectedBox.Location = new Point(m_selectedBox.Location.X - idiffX, m_selectedBox.Location.Y - idiffY);
+			m_selectedBox.Size = new Size(m_selectedBox.Size.Width + 1, m_selectedBox.Size.Height + 1);
+			m_selectedBox.Size = new Size(m_selectedBox.Size.Width - 1, m_selectedBox.Size.Height - 1);
+
+			m_bIgnoreChange = true;
+			widget_xpos_num.Value = Convert.ToDecimal(ileft - idiffX) / 8;
+			widget_ypos_num.Value = Convert.ToDecimal(itop - idiffY) / 8;
+			m_bIgnoreChange = false;
+		}
+
 		protected override void Dispose(bool disposing) {
 			if (disposing && (components != null)) {
 				components.Dispose();

@@ -237,6 +237,8 @@ namespace rentaLio
             this.salirToolStripMenuItem1.Image = ((System.Drawing.Image)(resources.GetObject("salirToolStripMenuItem1.Image")));
             this.salirToolStripMenuItem1.Name = "salirToolStripMenuItem1";
             this.salirToolStripMenuItem1.Size = new System.Drawing.Size(116, 22);
+            this.salirToolStripMenuItem1.Text = "Salir";
+            this.salirToolStripMenuItem1.Click += new System.EventHandler(this.SalirToolStripMenuItem1_Click);
             // 
             // objetoToolStripMenuItem
             // 
@@ -290,6 +292,7 @@ namespace rentaLio
             this.add_picture.Name = "add_picture";
             this.add_picture.Size = new System.Drawing.Size(164, 22);
             this.add_picture.Text = "Imagen";
+            this.add_picture.Click += new System.EventHandler(this.Shortcut_addpicture_Click);
             // 
             // selloToolStripMenuItem
             // 

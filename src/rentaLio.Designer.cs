@@ -6,6 +6,8 @@ using System.Windows.Forms;
 namespace rentaLio {
     public partial class rentaLio : Form {
         private void EliminarToolStripMenuItem_Click(object sender, System.EventArgs e) {
+            // Highest indexes first, so each RemoveAt leaves the other selected indexes valid.
+            m_iItemSelected = m_iItemSelected.OrderByDescending(s => s.idx).ToList();
             for (int i = 0; i < m_iItemSelected.Count(); i++) {
                 if ((m_iItemSelected[i].type == types_items.lbl) || (m_iItemSelected[i].type == types_items.txtbox)) {
                     if (m_lstLabels.Count > 0) {
@@ -277,9 +279,9 @@ namespace rentaLio {
                                 widget_valuecond_txtbox.Text = "";
                             }
 
-                            if (m_lstLabels[(int)item.idx].orientation == "horizontal" || m_lstLabels[(int)item.idx].orientation == "Horizontal") {
+                            if (m_lstPictures[(int)item.idx].orientation == "horizontal" || m_lstPictures[(int)item.idx].orientation == "Horizontal") {
                                 widget_orientation_cmbbox.SelectedIndex = (int)orientation_type.horizontal;
-                            } else if (m_lstLabels[(int)item.idx].orientation == "vertical" || m_lstLabels[(int)item.idx].orientation == "Vertical") {
+                            } else if (m_lstPictures[(int)item.idx].orientation == "vertical" || m_lstPictures[(int)item.idx].orientation == "Vertical") {
                                 widget_orientation_cmbbox.SelectedIndex = (int)orientation_type.vertical;
                             }
 

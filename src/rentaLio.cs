@@ -296,7 +296,6 @@ namespace rentaLio
             m_lstTabsSections.Last().BackColor = System.Drawing.Color.FromArgb(52, 73, 94);
             // Lets a section larger than the visible tab be scrolled into view.
             m_lstTabsSections.Last().AutoScroll = true;
-            this.document_sections_tabs.TabPages.Add(m_lstTabsSections.Last());
 
             // Create the section
             section_item    l_newSection;
@@ -323,6 +322,9 @@ namespace rentaLio
             l_newSection.cond_value = l_strcondValue;
 
             m_lstSections.Add(l_newSection);
+            // The tab page goes in after its section is listed: adding the first page to an empty
+            // tab control can raise Selected at once, and that handler reads m_lstSections.
+            this.document_sections_tabs.TabPages.Add(m_lstTabsSections.Last());
             m_lstTabsSections.Last().Controls.Add(m_lstSections.Last().section);
 
             // Selecting the new tab comes before the reads below, which index the lists by
@@ -650,6 +652,10 @@ namespace rentaLio
             l_pic.widget.Paint += new System.Windows.Forms.PaintEventHandler(DrawBox_paint);
 
             l_pic.resource = p_strResource;
+            l_pic.cond_enable   = p_bConditioned;
+            l_pic.condition     = l_strCondition;
+            l_pic.cond_resource = l_strCondResource;
+            l_pic.cond_value    = l_strcondValue;
 
             //-------------------------------------------------------
             //  Assign the widget id
