@@ -171,18 +171,7 @@ namespace rentaLio
 
             m_lstTabsSections.Last().Controls.Add(m_lstSections.Last().section);
 
-            m_lstLabels.Clear();
-            m_lstPictures.Clear();
-            m_lstBoxes.Clear();
-
-            shortcut_addsection.Enabled = true;
-            shortcut_removesection.Enabled = true;
-            shortcut_addlabel.Enabled = true;
-            shortcut_addentry.Enabled = true;
-            shortcut_addbox.Enabled = true;
-            shortcut_addpicture.Enabled = true;
-            shortcut_addseal.Enabled = true;
-            shortcut_addbarcode.Enabled = true;
+            DropItems();
 
             // These limits use the document values before they are zeroed further down.
             section_xpos_num.Maximum = document_width_num.Value;
@@ -221,6 +210,25 @@ namespace rentaLio
             InvokeOnClick(m_lstTabsSections.Last(), e);
 
             m_iItemSelected.Clear();
+        }
+
+        /// <summary>
+        /// Drops the items of the layout and enables the toolbar's add buttons, for New and Open.
+        /// </summary>
+        private void DropItems()
+        {
+            m_lstLabels.Clear();
+            m_lstPictures.Clear();
+            m_lstBoxes.Clear();
+
+            shortcut_addsection.Enabled = true;
+            shortcut_removesection.Enabled = true;
+            shortcut_addlabel.Enabled = true;
+            shortcut_addentry.Enabled = true;
+            shortcut_addbox.Enabled = true;
+            shortcut_addpicture.Enabled = true;
+            shortcut_addseal.Enabled = true;
+            shortcut_addbarcode.Enabled = true;
         }
 
         /// <summary>

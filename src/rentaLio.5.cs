@@ -651,19 +651,8 @@ namespace rentaLio
                 document_sections_tabs.TabPages.Clear();
                 m_lstTabsSections.Clear();
                 m_lstSections.Clear();
-                m_lstLabels.Clear();
-                m_lstPictures.Clear();
-                m_lstBoxes.Clear();
                 m_iItemSelected.Clear();
-
-                shortcut_addsection.Enabled = true;
-                shortcut_removesection.Enabled = true;
-                shortcut_addlabel.Enabled = true;
-                shortcut_addentry.Enabled = true;
-                shortcut_addbox.Enabled = true;
-                shortcut_addpicture.Enabled = true;
-                shortcut_addseal.Enabled = true;
-                shortcut_addbarcode.Enabled = true;
+                DropItems();
                 widget_condition_cmbbox.Enabled = true;
                 widget_fieldcond_cmbbox.Enabled = true;
                 widget_valuecond_txtbox.Enabled = true;
