@@ -307,7 +307,7 @@ namespace rentaLio
                         ppoint = new Point(control.Location.X, control.Location.Y + 1);
 
                     //Mueve la imagen
-                    if (ppoint.X > widget_xpos_num.Minimum && ppoint.X < widget_xpos_num.Maximum && ppoint.Y > widget_ypos_num.Minimum && ppoint.Y < widget_ypos_num.Maximum)
+                    if (ppoint.X >= widget_xpos_num.Minimum && ppoint.X < widget_xpos_num.Maximum && ppoint.Y >= widget_ypos_num.Minimum && ppoint.Y < widget_ypos_num.Maximum)
                     {
                         control.Location = new Point(ppoint.X, ppoint.Y);
                         // The height goes up by one and back, so the size ends unchanged; the two

@@ -10,6 +10,8 @@ namespace rentaLio {
 			int ileft = 9000, iright = 0;
 			int itop = 9000, ibottom = 0;
 
+			if (m_iItemSelected.Count() == 0) return;
+
 			Control widget = (Control) sender;
 			for (int iI = 0; iI < m_iItemSelected.Count(); iI++) {
 				if (m_iItemSelected[iI].type == types_items.lbl || m_iItemSelected[iI].type == types_items.txtbox) widget = m_lstLabels[m_iItemSelected[iI].idx].widget;
@@ -35,6 +37,8 @@ namespace rentaLio {
 			// 200 - 300 = -100, so every widget moves down 100.
 			int idiffY = ibbCenter - isectionHeight;
 
+			// The X and Y fields get the group's new left and top edges.
+			ileft = itop = 9000;
 			for (int iI = 0; iI < m_iItemSelected.Count(); iI++) {
 				if (m_iItemSelected[iI].type == types_items.lbl || m_iItemSelected[iI].type == types_items.txtbox) widget = m_lstLabels[m_iItemSelected[iI].idx].widget;
 				else if (m_iItemSelected[iI].type == types_items.picture) widget = m_lstPictures[m_iItemSelected[iI].idx].widget;
@@ -73,6 +77,8 @@ namespace rentaLio {
 			int ileft = 9000, iright = 0;
 			int itop = 9000, ibottom = 0;
 
+			if (m_iItemSelected.Count() == 0) return;
+
 			Control widget = (Control) sender;
 			for (int iI = 0; iI < m_iItemSelected.Count(); iI++) {
 				if (m_iItemSelected[iI].type == types_items.lbl || m_iItemSelected[iI].type == types_items.txtbox) widget = m_lstLabels[m_iItemSelected[iI].idx].widget;
@@ -91,6 +97,7 @@ namespace rentaLio {
 			int idiffX = iright - isectionWidth;
 			int idiffY = ibottom - isectionLastHeight;
 
+			ileft = itop = 9000;
 			for (int iI = 0; iI < m_iItemSelected.Count(); iI++) {
 				if (m_iItemSelected[iI].type == types_items.lbl || m_iItemSelected[iI].type == types_items.txtbox) widget = m_lstLabels[m_iItemSelected[iI].idx].widget;
 				else if (m_iItemSelected[iI].type == types_items.picture) widget = m_lstPictures[m_iItemSelected[iI].idx].widget;

@@ -29,6 +29,8 @@ namespace rentaLio {
                     }
                 }
             }
+            // The selection frame leaves its section too, also when there is no document yet.
+            m_selectedBox.Parent = null;
             m_iItemSelected.Clear();
 
             widget_width_num.Enabled = false;

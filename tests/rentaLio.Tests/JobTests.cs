@@ -147,6 +147,10 @@ namespace rentaLio.Tests
             d.Click("shortcut_addbox");
             Control l_label = d.Widget("m_lstLabels", 0), l_box = d.Widget("m_lstBoxes", 0);
             d.Select(l_label, l_box);
+            // New objects stand on the section's corner, and the keys move them off it.
+            foreach (Keys l_key in new[] { Keys.Right, Keys.Right, Keys.Down })
+                d.Key(l_key);
+            Assert.Equal(new Point(2, 1), l_label.Location);
             d.Get<NumericUpDown>("widget_xpos_num").Value = 2;
             d.Get<NumericUpDown>("widget_ypos_num").Value = 1;
             Assert.Equal(new Point(16, 8), l_label.Location);
@@ -234,7 +238,13 @@ namespace rentaLio.Tests
                 int l_iV = l_pos.StartsWith("T") ? 0 : l_pos.StartsWith("B") ? 2 : 1;
                 Assert.Equal(new Rectangle((456 - 180) * l_iH / 2, (360 - 90) * l_iV / 2, 180, 90), d.Bounds(l_label, l_box));
                 Assert.Equal(d.Bounds(l_label, l_box).Location, d.Get<Control>("m_selectedBox").Location);
+                Assert.Equal(new PointF(d.Bounds(l_label, l_box).X / 8f, d.Bounds(l_label, l_box).Y / 8f), new PointF((float)d.Get<NumericUpDown>("widget_xpos_num").Value, (float)d.Get<NumericUpDown>("widget_ypos_num").Value));
             }
+
+            // With nothing selected the buttons leave the layout as it is.
+            Designer.Raise(l_label, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0));
+            d.Click("widget_posR_btn");
+            Assert.Equal(new Rectangle(276, 270, 180, 90), d.Bounds(l_label, l_box));
         }
 
         [Fact]
@@ -253,6 +263,7 @@ namespace rentaLio.Tests
             Assert.Equal("lbl_5", d.Widget("m_lstLabels", 0).Name);
             Assert.Single(d.List("m_lstLabels"));
             Assert.Equal(1, d.Section(0).Controls.OfType<Label>().Count());
+            Assert.DoesNotContain(d.Get<Control>("m_selectedBox"), d.Section(0).Controls.Cast<Control>());
         }
 
         [Fact]
