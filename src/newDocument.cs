@@ -9,6 +9,7 @@ namespace rentaLio
     {
         private NumericUpDown m_numWidth, m_numHeight;
         private TextBox m_txtbxName;
+        private string m_strName;
         private Button newdocument_accept;
         private Button newdocument_cancel;
         private Label label1;
@@ -24,6 +25,7 @@ namespace rentaLio
         public newDocument(NumericUpDown p_document_width_num, NumericUpDown p_document_height_num, TextBox p_document_name_txtbox)
         {
             m_txtbxName = p_document_name_txtbox;
+            m_strName = p_document_name_txtbox.Text;
             m_numWidth = p_document_width_num;
             m_numHeight = p_document_height_num;
             InitializeComponent();
@@ -31,10 +33,11 @@ namespace rentaLio
         }
 
         /// <summary>
-        /// Width and height stay as they were, but the name has already been copied.
+        /// Width and height stay as they were, and the name typed here is taken back.
         /// </summary>
         private void Newdocument_cancel_Click(object sender, EventArgs e)
         {
+            m_txtbxName.Text = m_strName;
             Close();
         }
 
@@ -50,8 +53,7 @@ namespace rentaLio
         }
 
         /// <summary>
-        /// Copies the name on every keystroke, so the caller's box holds it even if the dialog is
-        /// cancelled.
+        /// Copies the name on every keystroke; cancel puts the caller's old name back.
         /// </summary>
         private void Newdocument_name_txtbox_TextChanged(object sender, EventArgs e)
         {

@@ -352,13 +352,13 @@ namespace rentaLio
                 {
                     m_lstSections[document_sections_tabs.SelectedIndex].section.Location = new System.Drawing.Point((document_sections_tabs.Size.Width - m_lstSections[document_sections_tabs.SelectedIndex].section.Width) / 2, 10);
 
-                    // A zero width or height is skipped. Otherwise the Maximum drops to 0, and
-                    // NumericUpDown pulls its current value down to the new Maximum.
+                    // The position limits are the section's size, as the section size handlers set
+                    // them; a zero tab control width or height leaves them as they are.
                     if (((System.Windows.Forms.Control)sender).Width != 0)
-                        widget_xpos_num.Maximum = (decimal)((System.Windows.Forms.Control)sender).Width;
+                        widget_xpos_num.Maximum = m_lstSections[document_sections_tabs.SelectedIndex].section.Width;
 
                     if (((System.Windows.Forms.Control)sender).Height != 0)
-                        widget_ypos_num.Maximum = (decimal)((System.Windows.Forms.Control)sender).Height;
+                        widget_ypos_num.Maximum = m_lstSections[document_sections_tabs.SelectedIndex].section.Height;
                 }
             }
         }
@@ -618,6 +618,8 @@ namespace rentaLio
             m_selectedBox.Name = "SelBox";
             m_selectedBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             m_selectedBox.BackColor = System.Drawing.Color.Transparent;
+            m_selectedBox.Paint -= new System.Windows.Forms.PaintEventHandler(this.DrawBox_paint);
+            m_selectedBox.MouseUp -= new System.Windows.Forms.MouseEventHandler(this.DragControl_MouseUp);
             m_selectedBox.Paint += new System.Windows.Forms.PaintEventHandler(this.DrawBox_paint);
             m_selectedBox.MouseUp += new System.Windows.Forms.MouseEventHandler(this.DragControl_MouseUp);
 

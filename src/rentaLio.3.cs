@@ -189,6 +189,8 @@ namespace rentaLio
             m_selectedBox.Name = "SelBox";
             m_selectedBox.SizeMode = PictureBoxSizeMode.StretchImage;
             m_selectedBox.BackColor = Color.Transparent;
+            m_selectedBox.Paint -= new PaintEventHandler(DrawBox_paint);
+            m_selectedBox.MouseUp -= new MouseEventHandler(DragControl_MouseUp);
             m_selectedBox.Paint += new PaintEventHandler(DrawBox_paint);
             m_selectedBox.MouseUp += new MouseEventHandler(DragControl_MouseUp);
 
@@ -288,6 +290,8 @@ namespace rentaLio
             m_selectedBox.Name = "SelBox";
             m_selectedBox.SizeMode = PictureBoxSizeMode.StretchImage;
             m_selectedBox.BackColor = Color.Transparent;
+            m_selectedBox.Paint -= new PaintEventHandler(DrawBox_paint);
+            m_selectedBox.MouseUp -= new MouseEventHandler(DragControl_MouseUp);
             m_selectedBox.Paint += new PaintEventHandler(DrawBox_paint);
             m_selectedBox.MouseUp += new MouseEventHandler(DragControl_MouseUp);
 
@@ -388,6 +392,8 @@ namespace rentaLio
             m_selectedBox.Name = "SelBox";
             m_selectedBox.SizeMode = PictureBoxSizeMode.StretchImage;
             m_selectedBox.BackColor = Color.Transparent;
+            m_selectedBox.Paint -= new PaintEventHandler(DrawBox_paint);
+            m_selectedBox.MouseUp -= new MouseEventHandler(DragControl_MouseUp);
             m_selectedBox.Paint += new PaintEventHandler(DrawBox_paint);
             m_selectedBox.MouseUp += new MouseEventHandler(DragControl_MouseUp);
 
@@ -487,6 +493,8 @@ namespace rentaLio
             m_selectedBox.Name = "SelBox";
             m_selectedBox.SizeMode = PictureBoxSizeMode.StretchImage;
             m_selectedBox.BackColor = Color.Transparent;
+            m_selectedBox.Paint -= new PaintEventHandler(DrawBox_paint);
+            m_selectedBox.MouseUp -= new MouseEventHandler(DragControl_MouseUp);
             m_selectedBox.Paint += new PaintEventHandler(DrawBox_paint);
             m_selectedBox.MouseUp += new MouseEventHandler(DragControl_MouseUp);
 
@@ -593,6 +601,8 @@ namespace rentaLio
             m_selectedBox.Name = "SelBox";
             m_selectedBox.SizeMode = PictureBoxSizeMode.StretchImage;
             m_selectedBox.BackColor = Color.Transparent;
+            m_selectedBox.Paint -= new PaintEventHandler(DrawBox_paint);
+            m_selectedBox.MouseUp -= new MouseEventHandler(DragControl_MouseUp);
             m_selectedBox.Paint += new PaintEventHandler(DrawBox_paint);
             m_selectedBox.MouseUp += new MouseEventHandler(DragControl_MouseUp);
 

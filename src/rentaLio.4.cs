@@ -139,6 +139,7 @@ namespace rentaLio
         {
             for (int i = 0; i < m_iItemSelected.Count(); i++)
             {
+                if (m_iItemSelected[i].type != types_items.lbl && m_iItemSelected[i].type != types_items.txtbox) continue;
                 if (widget_fontbold_chkbtn.Checked == true)
                 {
                     // Italic is unchecked before Bold is applied. If that uncheck runs the italic
@@ -165,6 +166,7 @@ namespace rentaLio
         {
             for (int i = 0; i < m_iItemSelected.Count(); i++)
             {
+                if (m_iItemSelected[i].type != types_items.lbl && m_iItemSelected[i].type != types_items.txtbox) continue;
                 if (widget_fontitalic_chkbtn.Checked == true)
                 {
                     widget_fontbold_chkbtn.Checked = false;
@@ -185,6 +187,7 @@ namespace rentaLio
         {
             for (int i = 0; i < m_iItemSelected.Count(); i++)
             {
+                if (m_iItemSelected[i].type != types_items.lbl && m_iItemSelected[i].type != types_items.txtbox) continue;
                 if (widget_fontitalic_chkbtn.Checked == true)
                 {
                     // Bold is unchecked first, so the italic style set below is the last one
@@ -231,9 +234,9 @@ namespace rentaLio
                         m_lstLabels[m_iItemSelected[i].idx] = label;
                         label.widget.Refresh();
                         label.widget.Update();
+                        m_lstLabels[m_iItemSelected[i].idx].widget.Size = new Size(m_lstLabels[m_iItemSelected[i].idx].widget.Size.Width + 1, m_lstLabels[m_iItemSelected[i].idx].widget.Size.Height + 1);
+                        m_lstLabels[m_iItemSelected[i].idx].widget.Size = new Size(m_lstLabels[m_iItemSelected[i].idx].widget.Size.Width - 1, m_lstLabels[m_iItemSelected[i].idx].widget.Size.Height - 1);
                     }
-                    m_lstLabels[m_iItemSelected[i].idx].widget.Size = new Size(m_lstLabels[m_iItemSelected[i].idx].widget.Size.Width + 1, m_lstLabels[m_iItemSelected[i].idx].widget.Size.Height + 1);
-                    m_lstLabels[m_iItemSelected[i].idx].widget.Size = new Size(m_lstLabels[m_iItemSelected[i].idx].widget.Size.Width - 1, m_lstLabels[m_iItemSelected[i].idx].widget.Size.Height - 1);
                 }
             }
         }

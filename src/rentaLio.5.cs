@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Security;
 using System.Security.Policy;
 using System.Net.Mail;
 using System.Drawing.Drawing2D;
@@ -162,6 +163,7 @@ namespace rentaLio
                             Rectangle nrect = new Rectangle(0, 0, c.Width, c.Height);
                             gfx.FillRectangle(nbrushFill, nrect);
                             gfx.DrawRectangle(npen, nrect); //Dibujamos caja
+                            npen.Dispose(); nbrushFill.Dispose(); nbrush.Dispose();
                             // Only the first box with a matching name is drawn.
                             break;
                         }
@@ -178,6 +180,7 @@ namespace rentaLio
                     Rectangle nrect = new Rectangle(0, 0, c.Width, c.Height);
                     gfx.FillRectangle(nbrushFill, nrect);
                     gfx.DrawRectangle(npen, nrect); //Dibujamos caja
+                    npen.Dispose(); nbrushFill.Dispose(); nbrush.Dispose();
                 }
                     
             }
@@ -191,6 +194,7 @@ namespace rentaLio
                 // one keeps the right and bottom edges inside the control.
                 Rectangle nrect = new Rectangle(0, 0, c.Width - 1, c.Height - 1);
                 gfx.DrawRectangle(npen, nrect); //Dibujamos recuadro del panel
+                npen.Dispose(); nbrush.Dispose();
             }
         }
 
@@ -209,6 +213,7 @@ namespace rentaLio
                         {
                             // The item is removed from the tab that is selected now.
                             m_lstSections[document_sections_tabs.SelectedIndex].section.Controls.Remove(m_lstLabels[m_iItemSelected[i].idx].widget);
+                            m_lstLabels[m_iItemSelected[i].idx].widget.Dispose();
                             m_lstLabels.RemoveAt(m_iItemSelected[i].idx);
                         }
                     }
@@ -217,6 +222,7 @@ namespace rentaLio
                         if (m_lstLabels.Count > 0)
                         {
                             m_lstSections[document_sections_tabs.SelectedIndex].section.Controls.Remove(m_lstLabels[m_iItemSelected[i].idx].widget);
+                            m_lstLabels[m_iItemSelected[i].idx].widget.Dispose();
                             m_lstLabels.RemoveAt(m_iItemSelected[i].idx);
                         }
                     }
@@ -225,6 +231,7 @@ namespace rentaLio
                         if (m_lstPictures.Count > 0)
                         {
                             m_lstSections[document_sections_tabs.SelectedIndex].section.Controls.Remove(m_lstPictures[m_iItemSelected[i].idx].widget);
+                            m_lstPictures[m_iItemSelected[i].idx].widget.Dispose();
                             m_lstPictures.RemoveAt(m_iItemSelected[i].idx);
                         }
                     }
@@ -233,6 +240,7 @@ namespace rentaLio
                         if (m_lstBoxes.Count > 0)
                         {
                             m_lstSections[document_sections_tabs.SelectedIndex].section.Controls.Remove(m_lstBoxes[m_iItemSelected[i].idx].widget);
+                            m_lstBoxes[m_iItemSelected[i].idx].widget.Dispose();
                             m_lstBoxes.RemoveAt(m_iItemSelected[i].idx);
                         }
                     }
@@ -408,7 +416,7 @@ namespace rentaLio
                     " page_width=" + '"' + Convert.ToString(Decimal.Truncate(document_width_num.Value)) + '"' +
                     " page_height=" + '"' + Convert.ToString(Decimal.Truncate(document_height_num.Value)) + '"' +
                     " type=" + '"' + "label" + '"' +
-                    " name=" + '"' + document_name_txtbox.Text + '"' +
+                    " name=" + '"' + SecurityElement.Escape(document_name_txtbox.Text) + '"' +
                     " page=" + '"' + "Custom" + '"' +
                     " width=" + '"' + Convert.ToString(Decimal.Truncate(document_width_num.Value * 8)) + '"' +
                     " height=" + '"' + Convert.ToString(Decimal.Truncate(document_height_num.Value * 8)) + '"' +
@@ -426,13 +434,13 @@ namespace rentaLio
                         //<if condition="StrToNum(data1) &lt; 8" resource1="{R_MANTE}">
                         tw.WriteLine("\t" + "<if condition=" + '"' + m_lstSections[i].condition + '"' +
                             " resource1=" + '"' + m_lstSections[i].cond_resource + '"' +
-                            " value2=" + '"' + m_lstSections[i].cond_value + '"' + ">");
+                            " value2=" + '"' + SecurityElement.Escape(m_lstSections[i].cond_value) + '"' + ">");
                     }
 
                     // Tab names come from m_lstTabsSections and conditions and sizes from
                     // m_lstSections under the same index, so both lists must hold the sections in
                     // the same order. The position comes from the section spinners.
-                    tw.WriteLine("\t\t" + "<section name=" + '"' + m_lstTabsSections[i].Text + '"' +
+                    tw.WriteLine("\t\t" + "<section name=" + '"' + SecurityElement.Escape(m_lstTabsSections[i].Text) + '"' +
                         " width=" + '"' + Convert.ToString(m_lstSections[i].section.Width) + '"' +
                         " height=" + '"' + Convert.ToString(m_lstSections[i].section.Height) + '"' +
                         " x=" + '"' + Convert.ToString(Decimal.Truncate(section_xpos_num.Value * 8)) + '"' +
@@ -468,7 +476,7 @@ namespace rentaLio
                                 //<if condition="StrToNum(data1) &lt; 8" resource1="{R_MANTE}">
                                 tw.WriteLine("\t\t\t" + "<if condition=" + '"' + m_lstLabels[j].condition + '"' +
                                     " resource1=" + '"' + m_lstLabels[j].cond_resource + '"' +
-                                    " value2=" + '"' + m_lstLabels[j].cond_value + '"' + ">");
+                                    " value2=" + '"' + SecurityElement.Escape(m_lstLabels[j].cond_value) + '"' + ">");
 
                                 if (m_lstLabels[j].type == types_items.lbl)
                                     tw.WriteLine("\t\t\t\t" + "<item type=" + '"' + "label" + '"' +
@@ -477,7 +485,7 @@ namespace rentaLio
                                         " alignment=" + '"' + alignment + '"' +
                                         " width=" + '"' + Convert.ToString(Decimal.Truncate(m_lstLabels[j].widget.Width)) + '"' +
                                         " height=" + '"' + Convert.ToString(Decimal.Truncate(m_lstLabels[j].widget.Height)) + '"' +
-                                        " font=" + '"' + m_lstLabels[j].font + (m_lstLabels[j].widget.Font.Bold ? " Bold" : (m_lstLabels[j].widget.Font.Italic ? " Italic" : "")) + " " + Convert.ToString(m_lstLabels[j].font_size) + '"' + ">" + m_lstLabels[j].widget.Text + "</item>");
+                                        " font=" + '"' + m_lstLabels[j].font + (m_lstLabels[j].widget.Font.Bold ? " Bold" : (m_lstLabels[j].widget.Font.Italic ? " Italic" : "")) + " " + Convert.ToString(m_lstLabels[j].font_size) + '"' + ">" + SecurityElement.Escape(m_lstLabels[j].widget.Text) + "</item>");
                                 else if (m_lstLabels[j].type == types_items.txtbox)
                                     tw.WriteLine("\t\t\t\t" + "<item type=" + '"' + "field" + '"' +
                                         " resource=" + '"' + m_lstLabels[j].widget.Text + '"' +
@@ -501,7 +509,7 @@ namespace rentaLio
                                         " alignment=" + '"' + alignment + '"' +
                                         " width=" + '"' + Convert.ToString(Decimal.Truncate(m_lstLabels[j].widget.Width)) + '"' +
                                         " height=" + '"' + Convert.ToString(Decimal.Truncate(m_lstLabels[j].widget.Height)) + '"' +
-                                        " font=" + '"' + m_lstLabels[j].font + (m_lstLabels[j].widget.Font.Bold ? " Bold" : (m_lstLabels[j].widget.Font.Italic ? " Italic" : "")) + " "  + Convert.ToString(m_lstLabels[j].font_size) + '"' + ">" + m_lstLabels[j].widget.Text + "</item>");
+                                        " font=" + '"' + m_lstLabels[j].font + (m_lstLabels[j].widget.Font.Bold ? " Bold" : (m_lstLabels[j].widget.Font.Italic ? " Italic" : "")) + " "  + Convert.ToString(m_lstLabels[j].font_size) + '"' + ">" + SecurityElement.Escape(m_lstLabels[j].widget.Text) + "</item>");
                                 else if(m_lstLabels[j].type == types_items.txtbox)
                                     tw.WriteLine("\t\t\t" + "<item type=" + '"' + "field" + '"' +
                                         " resource=" + '"' + m_lstLabels[j].widget.Text + '"' +
@@ -527,7 +535,7 @@ namespace rentaLio
                                 //<if condition="StrToNum(data1) &lt; 8" resource1="{R_MANTE}">
                                 tw.WriteLine("\t\t\t" + "<if condition=" + '"' + m_lstBoxes[j].condition + '"' +
                                 " resource1=" + '"' + m_lstBoxes[j].cond_resource + '"' +
-                                " value2=" + '"' + m_lstBoxes[j].cond_value + '"' + ">");
+                                " value2=" + '"' + SecurityElement.Escape(m_lstBoxes[j].cond_value) + '"' + ">");
 
                                 tw.WriteLine("\t\t\t\t" + "<item type=" + '"' + "shape" + '"' +
                                     " x=" + '"' + Convert.ToString(Decimal.Truncate(m_lstBoxes[j].widget.Location.X)) + '"' +
@@ -575,7 +583,7 @@ namespace rentaLio
                                     //<if condition="StrToNum(data1) &lt; 8" resource1="{R_MANTE}">
                                     tw.WriteLine("\t\t\t" + "<if condition=" + '"' + m_lstPictures[j].condition + '"' +
                                         " resource1=" + '"' + m_lstPictures[j].cond_resource + '"' +
-                                        " value2=" + '"' + m_lstPictures[j].cond_value + '"' + ">");
+                                        " value2=" + '"' + SecurityElement.Escape(m_lstPictures[j].cond_value) + '"' + ">");
 
                                     tw.WriteLine("\t\t\t\t" + "<item type=" + '"' + types_picturesNames[(int)type] + '"' +
                                         //id

@@ -12,18 +12,21 @@ namespace rentaLio {
                 if ((m_iItemSelected[i].type == types_items.lbl) || (m_iItemSelected[i].type == types_items.txtbox)) {
                     if (m_lstLabels.Count > 0) {
                         m_lstSections[document_sections_tabs.SelectedIndex].section.Controls.Remove(m_lstLabels[(int)m_iItemSelected[i].idx].widget);
+                        m_lstLabels[(int)m_iItemSelected[i].idx].widget.Dispose();
                         m_lstLabels.RemoveAt(m_iItemSelected[i].idx);
                         m_iItemSelected.RemoveAt(i--);
                     }
                 } else if (m_iItemSelected[i].type == types_items.picture) {
                     if (m_lstPictures.Count > 0) {
                         m_lstSections[document_sections_tabs.SelectedIndex].section.Controls.Remove(m_lstPictures[(int)m_iItemSelected[i].idx].widget);
+                        m_lstPictures[(int)m_iItemSelected[i].idx].widget.Dispose();
                         m_lstPictures.RemoveAt(m_iItemSelected[i].idx);
                         m_iItemSelected.RemoveAt(i--);
                     }
                 } else if (m_iItemSelected[i].type == types_items.box) {
                     if (m_lstBoxes.Count > 0) {
                         m_lstSections[document_sections_tabs.SelectedIndex].section.Controls.Remove(m_lstBoxes[(int)m_iItemSelected[i].idx].widget);
+                        m_lstBoxes[(int)m_iItemSelected[i].idx].widget.Dispose();
                         m_lstBoxes.RemoveAt(m_iItemSelected[i].idx);
                         m_iItemSelected.RemoveAt(i--);
                     }
@@ -376,6 +379,8 @@ namespace rentaLio {
                     m_selectedBox.Name = "SelBox";
                     m_selectedBox.SizeMode = PictureBoxSizeMode.StretchImage;
                     m_selectedBox.BackColor = Color.Transparent;
+                    m_selectedBox.Paint -= new PaintEventHandler(this.DrawBox_paint);
+                    m_selectedBox.MouseUp -= new MouseEventHandler(this.DragControl_MouseUp);
                     m_selectedBox.Paint += new PaintEventHandler(this.DrawBox_paint);
                     m_selectedBox.MouseUp += new MouseEventHandler(this.DragControl_MouseUp);
 
@@ -421,6 +426,7 @@ namespace rentaLio {
                             else if ((m_iItemSelected[i].type == types_items.box) && (m_lstBoxes[(int)m_iItemSelected[i].idx].widget.Name == _ctrl.Name)) _selected = true;
                         
                         if (_selected) {
+                            _maxx = _ctrl.Location.X; _maxy = _ctrl.Location.Y;
                             for (int i = 0; i < m_iItemSelected.Count(); i++) {
                                 if (m_iItemSelected[i].type == types_items.lbl || m_iItemSelected[i].type == types_items.txtbox) _aux_ctrl = m_lstLabels[(int)m_iItemSelected[i].idx].widget;
                                 else if (m_iItemSelected[i].type == types_items.picture) _aux_ctrl = m_lstPictures[(int)m_iItemSelected[i].idx].widget;

@@ -704,7 +704,7 @@ namespace rentaLio
             l_pic.widget.MouseDoubleClick += new MouseEventHandler(Widget_selected_Click);
             l_pic.widget.MouseUp += new MouseEventHandler(DragControl_MouseUp);
             l_pic.widget.MouseLeave += new EventHandler(DragControl_MouseLeave);
-            l_pic.widget.Size = new System.Drawing.Size(224,120);
+            l_pic.widget.Size = new System.Drawing.Size(p_iWidth, p_iHeight);
 
             l_pic.pic_type  = types_pictures.barcode;
             l_pic.alignment = p_strAlignment;

@@ -54,6 +54,13 @@ namespace rentaLio.Tests
             Assert.Equal(new[] { "Design 1" }, d.Tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
             Assert.Equal(new Size(320, 240), d.Section(0).Size);
             Assert.Empty(d.List("m_lstLabels"));
+
+            // A name typed into a cancelled dialog does not reach the document.
+            d.Click("new_document");
+            newDocument l_dialog = Application.OpenForms.OfType<newDocument>().Last();
+            ((TextBox)Designer.Field(l_dialog, "newdocument_name_txtbox")).Text = "otra";
+            ((Button)Designer.Field(l_dialog, "newdocument_cancel")).PerformClick();
+            Assert.Equal("precio", d.Get<TextBox>("document_name_txtbox").Text);
         }
 
         [Fact]
@@ -217,6 +224,15 @@ namespace rentaLio.Tests
             Assert.Equal("64", ((XmlElement)l_section.SelectSingleNode("item[@type='seal']")).GetAttribute("width"));
             XmlElement l_barcode = (XmlElement)l_section.SelectSingleNode("item[@type='barcode']");
             Assert.Equal("code128 header.CODE128 Vertical", l_barcode.GetAttribute("barcode_type") + " " + l_barcode.GetAttribute("resource") + " " + l_barcode.GetAttribute("orientation"));
+
+            // Size and style reach the label of a selection that also holds a picture.
+            d.Click("shortcut_addseal");
+            d.Select(d.Widget("m_lstLabels", 0), d.Widget("m_lstPictures", 2));
+            d.Get<NumericUpDown>("widget_fontsize_num").Value = 10;
+            Designer.Raise(d.Get<CheckBox>("widget_fontitalic_chkbtn"), "OnClick", EventArgs.Empty);
+            Assert.Equal(FontStyle.Italic, d.Widget("m_lstLabels", 0).Font.Style);
+            Designer.Raise(l_bold, "OnClick", EventArgs.Empty);
+            Assert.Equal(FontStyle.Bold, d.Widget("m_lstLabels", 0).Font.Style);
         }
 
         [Fact]
@@ -273,9 +289,14 @@ namespace rentaLio.Tests
             foreach (string l_strItem in new[] { "shortcut_addbarcode", "shortcut_addlabel", "shortcut_addentry", "shortcut_addbox", "shortcut_addseal", "shortcut_addpicture" })
                 d.Click(l_strItem);
 
+            d.Get<TextBox>("document_name_txtbox").Text = "Pan & \"Queso\"";
+            d.Select(d.Widget("m_lstLabels", 0));
+            d.Get<TextBox>("widget_text_txtbox").Text = "<1 & 2>";
+
             XmlElement l_report = SaveXml().DocumentElement;
             Assert.Equal("report", l_report.Name);
             Assert.Equal(new[] { "label", "field", "shape", "logo", "seal", "barcode" }, l_report.SelectNodes("section/item").Cast<XmlElement>().Select(e => e.GetAttribute("type")));
+            Assert.Equal("Pan & \"Queso\" <1 & 2>", l_report.GetAttribute("name") + " " + l_report.SelectSingleNode("section/item").InnerText);
         }
 
         [Fact]
@@ -323,6 +344,7 @@ namespace rentaLio.Tests
             File.WriteAllText(m_strFile, "<report name=\"h\" page_width=\"50\" page_height=\"30\" page_orientation=\"landscape\"><section name=\"S\" width=\"400\" height=\"240\" x=\"0\" y=\"0\">"
                 + "<item type=\"label\" x=\"200\" y=\"8\" alignment=\"right\" width=\"100\" height=\"20\" font=\"Arial Italic 12\">A</item>"
                 + "<item type=\"seal\" resource=\"header.Seal\" alignment=\"center\" x=\"100\" y=\"8\" width=\"64\" height=\"64\"></item>"
+                + "<item type=\"barcode\" resource=\"header.EAN8\" barcode_type=\"ean8\" alignment=\"left\" orientation=\"Horizontal\" x=\"0\" y=\"100\" width=\"160\" height=\"80\"></item>"
                 + "<if condition=\"equal\" resource1=\"line.Units\" value2=\"2\"><item type=\"shape\" x=\"16\" y=\"24\" width=\"80\" height=\"40\" line_width=\"3\"></item></if>"
                 + "</section></report>");
             d.Open(m_strFile);
@@ -330,6 +352,7 @@ namespace rentaLio.Tests
             Assert.Equal(new Point(100, 8), d.Widget("m_lstLabels", 0).Location);
             Assert.True(d.Widget("m_lstLabels", 0).Font.Italic);
             Assert.Equal(new Point(68, 8), d.Widget("m_lstPictures", 0).Location);
+            Assert.Equal(new Size(160, 80), d.Widget("m_lstPictures", 1).Size);
             Assert.Equal(new Size(400, 240), d.Section(0).Size);
             Assert.Equal(1, d.Get<ComboBox>("document_orientation_cmbbox").SelectedIndex);
             XmlElement l_shape = (XmlElement)SaveXml().SelectSingleNode("//section/if[@condition='equal' and @resource1='line.Units' and @value2='2']/item[@type='shape']");
