@@ -11,44 +11,44 @@ namespace rentaLio
         void NewLogo(string p_strResource, string p_strAlignment, int p_iId, int p_iWidth, int p_iHeight, int p_iX, int p_iY,
             bool p_bConditioned = false, string l_strCondition = "", string l_strCondResource = "", string l_strcondValue = "")
         {
-            picture_item location = new picture_item();
+            picture_item l_pic = new picture_item();
 
-            location.widget = new TransparentPictureBox();
+            l_pic.widget = new TransparentPictureBox();
             // section_id records the tab index at creation time and is used as an index into
             // m_lstSections.
-            location.section_id = document_sections_tabs.SelectedIndex;
-            location.alignment = "left";
-            location.widget.Visible = true;
+            l_pic.section_id = document_sections_tabs.SelectedIndex;
+            l_pic.alignment = "left";
+            l_pic.widget.Visible = true;
             // Pre-increment makes the first logo "pic_1".
-            location.widget.Name = "pic_" + ++m_iPicCnt;
-            location.widget.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            location.pic_type = types_pictures.logo;
-            location.widget.Image = global::rentaLio.Properties.Resources.logo_background;
-            location.widget.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            location.widget.Cursor = System.Windows.Forms.Cursors.Arrow;
-            location.widget.Location = new System.Drawing.Point(p_iX, p_iY);
-            location.widget.Size = new System.Drawing.Size(p_iWidth, p_iHeight);
-            location.widget.MouseMove += new System.Windows.Forms.MouseEventHandler(this.DragControl_Drag);
-            location.widget.MouseDown += new System.Windows.Forms.MouseEventHandler(this.DragControl_MouseDown);
-            location.widget.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.Widget_selected_Click);
-            location.widget.MouseUp += new System.Windows.Forms.MouseEventHandler(this.DragControl_MouseUp);
-            location.widget.MouseLeave += new System.EventHandler(this.DragControl_MouseLeave);
+            l_pic.widget.Name = "pic_" + ++m_iPicCnt;
+            l_pic.widget.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            l_pic.pic_type = types_pictures.logo;
+            l_pic.widget.Image = global::rentaLio.Properties.Resources.logo_background;
+            l_pic.widget.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            l_pic.widget.Cursor = System.Windows.Forms.Cursors.Arrow;
+            l_pic.widget.Location = new System.Drawing.Point(p_iX, p_iY);
+            l_pic.widget.Size = new System.Drawing.Size(p_iWidth, p_iHeight);
+            l_pic.widget.MouseMove += new System.Windows.Forms.MouseEventHandler(this.DragControl_Drag);
+            l_pic.widget.MouseDown += new System.Windows.Forms.MouseEventHandler(this.DragControl_MouseDown);
+            l_pic.widget.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.Widget_selected_Click);
+            l_pic.widget.MouseUp += new System.Windows.Forms.MouseEventHandler(this.DragControl_MouseUp);
+            l_pic.widget.MouseLeave += new System.EventHandler(this.DragControl_MouseLeave);
             // This overwrites the "left" default set above with the caller's alignment.
-            location.alignment = p_strAlignment;
-            location.orientation = "Horizontal";
-            location.widget_id = p_iId;
-            location.cond_enable = p_bConditioned;
-            location.condition = l_strCondition;
-            location.cond_resource = l_strCondResource;
-            location.cond_value = l_strcondValue;
+            l_pic.alignment = p_strAlignment;
+            l_pic.orientation = "Horizontal";
+            l_pic.widget_id = p_iId;
+            l_pic.cond_enable = p_bConditioned;
+            l_pic.condition = l_strCondition;
+            l_pic.cond_resource = l_strCondResource;
+            l_pic.cond_value = l_strcondValue;
 
-            location.resource = p_strResource;
+            l_pic.resource = p_strResource;
 
             widget_field_cmbbx.SelectedItem = 2;
 
-            m_lstPictures.Add(location);
+            m_lstPictures.Add(l_pic);
 
-            m_lstSections[location.section_id].section.Controls.Add(location.widget);
+            m_lstSections[l_pic.section_id].section.Controls.Add(l_pic.widget);
 
             widget_width_num.Enabled = true;
             widget_height_num.Enabled = true;
@@ -65,7 +65,7 @@ namespace rentaLio
 
             // Parent is the section panel only after the Controls.Add above, so this call must
             // stay after it or Parent is null.
-            location.widget.Parent.Focus();
+            l_pic.widget.Parent.Focus();
         }
 
         /// <summary>
@@ -74,45 +74,45 @@ namespace rentaLio
         void NewSeal(string p_strResource, string p_strAlignment, int p_iId, int p_iWidth, int p_iHeight, int p_iX, int p_iY,
             bool p_bConditioned = false, string l_strCondition = "", string l_strCondResource = "", string l_strcondValue = "")
         {
-            picture_item location = new picture_item();
+            picture_item l_pic = new picture_item();
 
-            location.widget = new TransparentPictureBox();
-            location.section_id = document_sections_tabs.SelectedIndex;
-            location.alignment = "left";
-            location.widget.Visible = true;
+            l_pic.widget = new TransparentPictureBox();
+            l_pic.section_id = document_sections_tabs.SelectedIndex;
+            l_pic.alignment = "left";
+            l_pic.widget.Visible = true;
 
-            location.widget.Name = "seal_" + ++m_iSealCnt;
-            location.widget.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            location.widget.Image = global::rentaLio.Properties.Resources.seal_background;
-            location.widget.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            location.widget.Cursor = System.Windows.Forms.Cursors.Arrow;
-            location.widget.MouseMove += new System.Windows.Forms.MouseEventHandler(DragControl_Drag);
-            location.widget.MouseDown += new System.Windows.Forms.MouseEventHandler(DragControl_MouseDown);
-            location.widget.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(Widget_selected_Click);
-            location.widget.MouseUp += new System.Windows.Forms.MouseEventHandler(DragControl_MouseUp);
-            location.widget.MouseLeave += new System.EventHandler(DragControl_MouseLeave);
+            l_pic.widget.Name = "seal_" + ++m_iSealCnt;
+            l_pic.widget.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            l_pic.widget.Image = global::rentaLio.Properties.Resources.seal_background;
+            l_pic.widget.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            l_pic.widget.Cursor = System.Windows.Forms.Cursors.Arrow;
+            l_pic.widget.MouseMove += new System.Windows.Forms.MouseEventHandler(DragControl_Drag);
+            l_pic.widget.MouseDown += new System.Windows.Forms.MouseEventHandler(DragControl_MouseDown);
+            l_pic.widget.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(Widget_selected_Click);
+            l_pic.widget.MouseUp += new System.Windows.Forms.MouseEventHandler(DragControl_MouseUp);
+            l_pic.widget.MouseLeave += new System.EventHandler(DragControl_MouseLeave);
 
-            location.widget.Location = new System.Drawing.Point(p_iX, p_iY);
+            l_pic.widget.Location = new System.Drawing.Point(p_iX, p_iY);
             // Seals are always 64 x 64 px, which is 8 x 8 in spin-box units, whatever size the
             // caller asks for.
-            location.widget.Size = new System.Drawing.Size(64, 64);
-            location.pic_type = types_pictures.seal;
+            l_pic.widget.Size = new System.Drawing.Size(64, 64);
+            l_pic.pic_type = types_pictures.seal;
             // This overwrites the "left" default set above with the caller's alignment.
-            location.alignment = p_strAlignment;
-            location.orientation = "Horizontal";
-            location.widget_id = p_iId;
-            location.cond_enable = p_bConditioned;
-            location.condition = l_strCondition;
-            location.cond_resource = l_strCondResource;
-            location.cond_value = l_strcondValue;
+            l_pic.alignment = p_strAlignment;
+            l_pic.orientation = "Horizontal";
+            l_pic.widget_id = p_iId;
+            l_pic.cond_enable = p_bConditioned;
+            l_pic.condition = l_strCondition;
+            l_pic.cond_resource = l_strCondResource;
+            l_pic.cond_value = l_strcondValue;
 
-            location.resource = p_strResource;
+            l_pic.resource = p_strResource;
 
             widget_field_cmbbx.SelectedItem = 7;
 
-            m_lstPictures.Add(location);
+            m_lstPictures.Add(l_pic);
 
-            m_lstSections[location.section_id].section.Controls.Add(location.widget);
+            m_lstSections[l_pic.section_id].section.Controls.Add(l_pic.widget);
 
             widget_width_num.Enabled = true;
             widget_height_num.Enabled = true;
@@ -129,7 +129,7 @@ namespace rentaLio
 
             // Parent is set by the Controls.Add above; moving this call earlier leaves Parent
             // null.
-            location.widget.Parent.Focus();
+            l_pic.widget.Parent.Focus();
         }
 
         /// <summary>
@@ -146,24 +146,24 @@ namespace rentaLio
             m_lstTabsSections.Last().BackColor = System.Drawing.Color.FromArgb(52, 73, 94);
             m_lstTabsSections.Last().AutoScroll = true;
 
-            section_item location = new section_item();
+            section_item l_newSection = new section_item();
             m_lstSections.Clear();
 
-            location.section = new System.Windows.Forms.Panel();
-            location.section.BackColor = System.Drawing.Color.White;
+            l_newSection.section = new System.Windows.Forms.Panel();
+            l_newSection.section.BackColor = System.Drawing.Color.White;
             // Count is 0 here because of the Clear above, so this panel is always "Layout 1".
-            location.section.Name = "Layout " + (System.Convert.ToString(m_lstSections.Count + 1));
-            location.section.Padding = new System.Windows.Forms.Padding(0, 0, 0, 0);
+            l_newSection.section.Name = "Layout " + (System.Convert.ToString(m_lstSections.Count + 1));
+            l_newSection.section.Padding = new System.Windows.Forms.Padding(0, 0, 0, 0);
             // The first panel starts at 0 x 0 px, so the widget position limits set below are 0
             // until a size is entered.
-            location.section.Size = new System.Drawing.Size(0, 0);
+            l_newSection.section.Size = new System.Drawing.Size(0, 0);
             // The panel is centred horizontally with a 10 px top margin: a 1000 px tab control and
             // a 400 px panel give x = 300.
-            location.section.Location = new System.Drawing.Point((document_sections_tabs.Size.Width - location.section.Width) / 2, 10);
-            location.section.BackgroundImage = global::rentaLio.Properties.Resources.FondoMilimetrado;
-            location.section.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            l_newSection.section.Location = new System.Drawing.Point((document_sections_tabs.Size.Width - l_newSection.section.Width) / 2, 10);
+            l_newSection.section.BackgroundImage = global::rentaLio.Properties.Resources.FondoMilimetrado;
+            l_newSection.section.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 
-            m_lstSections.Add(location);
+            m_lstSections.Add(l_newSection);
 
             // Under Mono the first page added to the empty tab control is selected at once, and
             // the Selected handler reads m_lstSections, so the section is listed first.
@@ -417,21 +417,21 @@ namespace rentaLio
 
             document_sections_tabs.TabPages.Add(m_lstTabsSections.Last());
 
-            section_item location = new section_item();
+            section_item l_newSection = new section_item();
 
-            location.section = new System.Windows.Forms.Panel();
-            location.section.BackColor = System.Drawing.Color.White;
+            l_newSection.section = new System.Windows.Forms.Panel();
+            l_newSection.section.BackColor = System.Drawing.Color.White;
             // The panel name uses the count before the Add, so the third section gets "Layout 3".
-            location.section.Name = "Layout " + (System.Convert.ToString(m_lstSections.Count + 1));
-            location.section.Padding = new System.Windows.Forms.Padding(0, 0, 0, 0);
+            l_newSection.section.Name = "Layout " + (System.Convert.ToString(m_lstSections.Count + 1));
+            l_newSection.section.Padding = new System.Windows.Forms.Padding(0, 0, 0, 0);
             // A new section takes the document size converted to pixels: a 50 x 30 document gives
             // a 400 x 240 px panel.
-            location.section.Size = new System.Drawing.Size(System.Convert.ToInt32(document_width_num.Value * 8), System.Convert.ToInt32(document_height_num.Value * 8));
-            location.section.Location = new System.Drawing.Point((document_sections_tabs.Size.Width - location.section.Width) / 2, 10);
-            location.section.BackgroundImage = global::rentaLio.Properties.Resources.FondoMilimetrado;
-            location.section.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            l_newSection.section.Size = new System.Drawing.Size(System.Convert.ToInt32(document_width_num.Value * 8), System.Convert.ToInt32(document_height_num.Value * 8));
+            l_newSection.section.Location = new System.Drawing.Point((document_sections_tabs.Size.Width - l_newSection.section.Width) / 2, 10);
+            l_newSection.section.BackgroundImage = global::rentaLio.Properties.Resources.FondoMilimetrado;
+            l_newSection.section.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 
-            m_lstSections.Add(location);
+            m_lstSections.Add(l_newSection);
 
             m_lstTabsSections.Last().Controls.Add(m_lstSections.Last().section);
             // Setting SelectedIndex raises the Selected handler, which indexes m_lstSections with
@@ -480,7 +480,7 @@ namespace rentaLio
         /// </summary>
         private void Shortcut_addlabel_Click(object sender, System.EventArgs e)
         {
-            label_item location;
+            label_item l_label;
 
             item_selected l_structItem;
 
@@ -502,29 +502,29 @@ namespace rentaLio
             // new one is placed.
             m_lstSections[document_sections_tabs.SelectedIndex].section.Controls.Remove(m_selectedBox);
 
-            location = new label_item();
-            location.widget = new TransparentLabel();
-            location.section_id = document_sections_tabs.SelectedIndex;
-            location.widget.Visible = true;
-            location.widget.BackColor = System.Drawing.Color.Transparent;
-            location.widget.Text = "texto";
-            location.widget.Font = new System.Drawing.Font(location.widget.Font.FontFamily, 12, location.widget.Font.Style);
-            location.font = widget_font_cmbbox.SelectedItem.ToString();
-            location.font_size = System.Convert.ToInt32(widget_fontsize_num.Value);
-            location.orientation = "horizontal";
-            location.widget.Name = "lbl_" + ++m_iLblCnt;
-            location.widget.TextAlign = System.Drawing.ContentAlignment.TopLeft;
-            location.widget.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            location.widget.BackColor = System.Drawing.Color.Transparent;
-            location.widget.MouseMove += new System.Windows.Forms.MouseEventHandler(DragControl_Drag);
-            location.widget.MouseDown += new System.Windows.Forms.MouseEventHandler(DragControl_MouseDown);
-            location.widget.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(Widget_selected_Click);
-            location.widget.MouseUp += new System.Windows.Forms.MouseEventHandler(DragControl_MouseUp);
-            location.widget.MouseLeave += new System.EventHandler(DragControl_MouseLeave);
-            location.type = types_items.lbl;
-            location.id = -1;
-            m_lstLabels.Add(location);
-            m_lstSections[location.section_id].section.Controls.Add(location.widget);
+            l_label = new label_item();
+            l_label.widget = new TransparentLabel();
+            l_label.section_id = document_sections_tabs.SelectedIndex;
+            l_label.widget.Visible = true;
+            l_label.widget.BackColor = System.Drawing.Color.Transparent;
+            l_label.widget.Text = "texto";
+            l_label.widget.Font = new System.Drawing.Font(l_label.widget.Font.FontFamily, 12, l_label.widget.Font.Style);
+            l_label.font = widget_font_cmbbox.SelectedItem.ToString();
+            l_label.font_size = System.Convert.ToInt32(widget_fontsize_num.Value);
+            l_label.orientation = "horizontal";
+            l_label.widget.Name = "lbl_" + ++m_iLblCnt;
+            l_label.widget.TextAlign = System.Drawing.ContentAlignment.TopLeft;
+            l_label.widget.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            l_label.widget.BackColor = System.Drawing.Color.Transparent;
+            l_label.widget.MouseMove += new System.Windows.Forms.MouseEventHandler(DragControl_Drag);
+            l_label.widget.MouseDown += new System.Windows.Forms.MouseEventHandler(DragControl_MouseDown);
+            l_label.widget.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(Widget_selected_Click);
+            l_label.widget.MouseUp += new System.Windows.Forms.MouseEventHandler(DragControl_MouseUp);
+            l_label.widget.MouseLeave += new System.EventHandler(DragControl_MouseLeave);
+            l_label.type = types_items.lbl;
+            l_label.id = -1;
+            m_lstLabels.Add(l_label);
+            m_lstSections[l_label.section_id].section.Controls.Add(l_label.widget);
 
             l_structItem = new item_selected();
             // txtbox stays as the type only if no label matches the name; the loop sets lbl on a
@@ -534,7 +534,7 @@ namespace rentaLio
             {
                 // Labels are matched by widget Name, which is unique because the counter above
                 // only grows. The new label is the last entry, so this finds idx = Count - 1.
-                if (m_lstLabels[l_iCounter].widget.Name == location.widget.Name)
+                if (m_lstLabels[l_iCounter].widget.Name == l_label.widget.Name)
                 {
                     l_structItem.idx = l_iCounter;
                     l_structItem.type = types_items.lbl;
@@ -581,32 +581,32 @@ namespace rentaLio
             widget_posR_btn.Enabled = true;
 
             // Pixel size is shown in spin-box units, so a 100 px wide label shows 12.
-            widget_width_num.Value = location.widget.Size.Width / 8;
-            widget_height_num.Value = location.widget.Size.Height / 8;
-            widget_alignleft_chkbtn.Checked = location.widget.TextAlign == System.Drawing.ContentAlignment.TopLeft;
-            widget_aligncenter_chkbtn.Checked = location.widget.TextAlign == System.Drawing.ContentAlignment.TopCenter;
-            widget_alignright_chkbtn.Checked = location.widget.TextAlign == System.Drawing.ContentAlignment.TopRight;
-            widget_text_txtbox.Text = location.widget.Text;
-            widget_fontbold_chkbtn.Checked = location.widget.Font.Bold;
-            widget_fontitalic_chkbtn.Checked = location.widget.Font.Italic;
+            widget_width_num.Value = l_label.widget.Size.Width / 8;
+            widget_height_num.Value = l_label.widget.Size.Height / 8;
+            widget_alignleft_chkbtn.Checked = l_label.widget.TextAlign == System.Drawing.ContentAlignment.TopLeft;
+            widget_aligncenter_chkbtn.Checked = l_label.widget.TextAlign == System.Drawing.ContentAlignment.TopCenter;
+            widget_alignright_chkbtn.Checked = l_label.widget.TextAlign == System.Drawing.ContentAlignment.TopRight;
+            widget_text_txtbox.Text = l_label.widget.Text;
+            widget_fontbold_chkbtn.Checked = l_label.widget.Font.Bold;
+            widget_fontitalic_chkbtn.Checked = l_label.widget.Font.Italic;
             widget_field_cmbbx.Items.Clear();
             widget_field_cmbbx.Items.AddRange(m_collLine);
             widget_field_cmbbx.SelectedIndex = 0;
-            widget_fontsize_num.Value = location.font_size;
-            widget_font_cmbbox.SelectedItem = location.font;
+            widget_fontsize_num.Value = l_label.font_size;
+            widget_font_cmbbox.SelectedItem = l_label.font;
 
             if (m_lstLabels[l_structItem.idx].cond_enable)
             {
                 // Same mapping as for sections: "none" = 0, "equal" = 1, "not equal" = 2.
-                if (location.condition == "none")
+                if (l_label.condition == "none")
                     widget_condition_cmbbox.SelectedIndex = 0;
-                else if (location.condition == "equal")
+                else if (l_label.condition == "equal")
                     widget_condition_cmbbox.SelectedIndex = 1;
-                else if (location.condition == "not equal")
+                else if (l_label.condition == "not equal")
                     widget_condition_cmbbox.SelectedIndex = 2;
 
-                widget_fieldcond_cmbbox.SelectedItem = location.cond_resource;
-                widget_valuecond_txtbox.Text = location.cond_value;
+                widget_fieldcond_cmbbox.SelectedItem = l_label.cond_resource;
+                widget_valuecond_txtbox.Text = l_label.cond_value;
             }
             else
             {
@@ -625,11 +625,11 @@ namespace rentaLio
 
             // m_selectedBox is a single shared overlay. It is moved onto the new label's bounds
             // and re-added to the current section's panel.
-            m_selectedBox.Location = location.widget.Location;
-            m_selectedBox.Size = location.widget.Size;
+            m_selectedBox.Location = l_label.widget.Location;
+            m_selectedBox.Size = l_label.widget.Size;
             // This green foreground marks the selected label. The loop at the top of this method
             // resets it to black.
-            location.widget.ForeColor = System.Drawing.Color.FromArgb(255, 6, 128, 35);
+            l_label.widget.ForeColor = System.Drawing.Color.FromArgb(255, 6, 128, 35);
             m_lstSections[document_sections_tabs.SelectedIndex].section.Controls.Add(m_selectedBox);
         }
     }
