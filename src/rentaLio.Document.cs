@@ -9,7 +9,7 @@ namespace rentaLio
         /// The image shown is a background placeholder; the resource name is kept in resource.
         /// </summary>
         void NewLogo(string p_strResource, string p_strAlignment, int p_iId, int p_iWidth, int p_iHeight, int p_iX, int p_iY,
-            bool p_bConditioned = false, string l_strCondition = "", string l_strCondResource = "", string l_strcondValue = "")
+            bool p_bConditioned = false, string p_strCondition = "", string p_strCondResource = "", string p_strCondValue = "")
         {
             picture_item l_pic = new picture_item();
 
@@ -38,9 +38,9 @@ namespace rentaLio
             l_pic.orientation = "Horizontal";
             l_pic.widget_id = p_iId;
             l_pic.cond_enable = p_bConditioned;
-            l_pic.condition = l_strCondition;
-            l_pic.cond_resource = l_strCondResource;
-            l_pic.cond_value = l_strcondValue;
+            l_pic.condition = p_strCondition;
+            l_pic.cond_resource = p_strCondResource;
+            l_pic.cond_value = p_strCondValue;
 
             l_pic.resource = p_strResource;
 
@@ -72,7 +72,7 @@ namespace rentaLio
         /// Same as NewLogo but for seals, with a fixed size and the "seal_" name prefix.
         /// </summary>
         void NewSeal(string p_strResource, string p_strAlignment, int p_iId, int p_iWidth, int p_iHeight, int p_iX, int p_iY,
-            bool p_bConditioned = false, string l_strCondition = "", string l_strCondResource = "", string l_strcondValue = "")
+            bool p_bConditioned = false, string p_strCondition = "", string p_strCondResource = "", string p_strCondValue = "")
         {
             picture_item l_pic = new picture_item();
 
@@ -102,9 +102,9 @@ namespace rentaLio
             l_pic.orientation = "Horizontal";
             l_pic.widget_id = p_iId;
             l_pic.cond_enable = p_bConditioned;
-            l_pic.condition = l_strCondition;
-            l_pic.cond_resource = l_strCondResource;
-            l_pic.cond_value = l_strcondValue;
+            l_pic.condition = p_strCondition;
+            l_pic.cond_resource = p_strCondResource;
+            l_pic.cond_value = p_strCondValue;
 
             l_pic.resource = p_strResource;
 

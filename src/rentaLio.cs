@@ -288,8 +288,8 @@ namespace rentaLio
         /// other method that uses document_sections_tabs.SelectedIndex relies on this.
         /// </summary>
         private void NewSection(int p_iWidth, int p_iHeight, int p_iX, int p_iY
-            , string p_strName, bool p_bConditioned = false, string l_strCondition = ""
-            , string l_strCondResource = "", string l_strcondValue = "")
+            , string p_strName, bool p_bConditioned = false, string p_strCondition = ""
+            , string p_strCondResource = "", string p_strCondValue = "")
         {
             // Create tab within the parent tab
             m_lstTabsSections.Add(new TabPage(p_strName));
@@ -317,9 +317,9 @@ namespace rentaLio
             // corner, so resizing the section shows more or less grid instead of stretching it.
             l_newSection.section.BackgroundImageLayout = ImageLayout.None;
             l_newSection.cond_enable = p_bConditioned;
-            l_newSection.condition = l_strCondition;
-            l_newSection.cond_resource = l_strCondResource;
-            l_newSection.cond_value = l_strcondValue;
+            l_newSection.condition = p_strCondition;
+            l_newSection.cond_resource = p_strCondResource;
+            l_newSection.cond_value = p_strCondValue;
 
             m_lstSections.Add(l_newSection);
             // The tab page goes in after its section is listed: adding the first page to an empty
@@ -366,7 +366,7 @@ namespace rentaLio
         /// This method creates a new label in the document
         /// </summary>
         private void NewLabel(string p_strText, string p_strAlignment, string p_strFont, int p_iWidth, int p_iHeight, int p_iX, int p_iY
-            , bool p_bConditioned = false, string l_strCondition = "", string l_strCondResource = "", string l_strcondValue = "")
+            , bool p_bConditioned = false, string p_strCondition = "", string p_strCondResource = "", string p_strCondValue = "")
         {
             label_item l_label;     // local label item to create a new label
             l_label             = new label_item();
@@ -412,9 +412,9 @@ namespace rentaLio
             
 
             l_label.cond_enable = p_bConditioned;
-            l_label.condition   = l_strCondition;
-            l_label.cond_resource = l_strCondResource;
-            l_label.cond_value  = l_strcondValue;
+            l_label.condition   = p_strCondition;
+            l_label.cond_resource = p_strCondResource;
+            l_label.cond_value  = p_strCondValue;
 
 
             // Font string is <font_name> <font_size>
@@ -500,7 +500,7 @@ namespace rentaLio
             m_lstLabels.Last().widget.Update();
         }
         private void NewEntry(string p_strResource, int p_iID, string p_strAlignment, string p_strFont, int p_iWidth, int p_iHeight, int p_iX, int p_iY
-            , bool p_bConditioned = false, string l_strCondition = "", string l_strCondResource = "", string l_strcondValue = "")
+            , bool p_bConditioned = false, string p_strCondition = "", string p_strCondResource = "", string p_strCondValue = "")
         {
             label_item l_field;
             l_field = new label_item();
@@ -531,9 +531,9 @@ namespace rentaLio
             l_field.widget.MouseLeave       += new EventHandler(DragControl_MouseLeave);
 
             l_field.cond_enable     = p_bConditioned;
-            l_field.condition       = l_strCondition;
-            l_field.cond_resource   = l_strCondResource;
-            l_field.cond_value      = l_strcondValue;
+            l_field.condition       = p_strCondition;
+            l_field.cond_resource   = p_strCondResource;
+            l_field.cond_value      = p_strCondValue;
 
 
             l_field.id = p_iID;
@@ -622,7 +622,7 @@ namespace rentaLio
 
         private void NewShape(string p_strResource, int p_iID
             , string p_strAlignment, int p_iLineWidth, int p_iWidth, int p_iHeight, int p_iX, int p_iY
-            , bool p_bConditioned = false, string l_strCondition = "", string l_strCondResource = "", string l_strcondValue = "")
+            , bool p_bConditioned = false, string p_strCondition = "", string p_strCondResource = "", string p_strCondValue = "")
         {
             // Set before the box is built. A width outside the control's Minimum and Maximum
             // throws ArgumentOutOfRangeException.
@@ -653,9 +653,9 @@ namespace rentaLio
 
             l_pic.resource = p_strResource;
             l_pic.cond_enable   = p_bConditioned;
-            l_pic.condition     = l_strCondition;
-            l_pic.cond_resource = l_strCondResource;
-            l_pic.cond_value    = l_strcondValue;
+            l_pic.condition     = p_strCondition;
+            l_pic.cond_resource = p_strCondResource;
+            l_pic.cond_value    = p_strCondValue;
 
             //-------------------------------------------------------
             //  Assign the widget id
@@ -683,7 +683,7 @@ namespace rentaLio
         }
         private void NewBarcode(string p_strResource, string p_strAlignment, string p_strOrientation, string p_strType, int p_iId
             , int p_iWidth, int p_iHeight, int p_iX, int p_iY
-            , bool p_bConditioned = false, string l_strCondition = "", string l_strCondResource = "", string l_strcondValue = "")
+            , bool p_bConditioned = false, string p_strCondition = "", string p_strCondResource = "", string p_strCondValue = "")
         {
             picture_item l_pic;
             l_pic = new picture_item();
@@ -713,9 +713,9 @@ namespace rentaLio
             l_pic.widget_id = p_iId;
 
             l_pic.cond_enable   = p_bConditioned;
-            l_pic.condition     = l_strCondition;
-            l_pic.cond_resource = l_strCondResource;
-            l_pic.cond_value    = l_strcondValue;
+            l_pic.condition     = p_strCondition;
+            l_pic.cond_resource = p_strCondResource;
+            l_pic.cond_value    = p_strCondValue;
 
             l_pic.barcode_type  = p_strType;
             l_pic.resource = p_strResource;
