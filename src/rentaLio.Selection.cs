@@ -64,7 +64,7 @@ namespace rentaLio {
                 _ctrl.SendToBack();
 
                 Boolean _unique_control = true;
-                int _maxx = 9000; int _maxy = 9000; int _minx = 0; int _miny = 0;
+                int _minx = 9000; int _miny = 9000; int _maxx = 0; int _maxy = 0;
 
                 for (int i = 0; i < m_iItemSelected.Count(); i++) {
                     if (((m_iItemSelected[i].type == types_items.lbl) || (m_iItemSelected[i].type == types_items.txtbox)) &&  m_lstLabels[(int)m_iItemSelected[i].idx].widget.Name == _ctrl.Name) {
@@ -358,11 +358,11 @@ namespace rentaLio {
                     else if (m_iItemSelected[i].type == types_items.picture) _ctrl = m_lstPictures[(int)m_iItemSelected[i].idx].widget;
                     else if (m_iItemSelected[i].type == types_items.box) _ctrl = m_lstBoxes[(int)m_iItemSelected[i].idx].widget;
 
-                    if (_ctrl.Location.X < _maxx) _maxx = _ctrl.Location.X;
-                    if (_ctrl.Location.Y < _maxy) _maxy = _ctrl.Location.Y;
+                    if (_ctrl.Location.X < _minx) _minx = _ctrl.Location.X;
+                    if (_ctrl.Location.Y < _miny) _miny = _ctrl.Location.Y;
 
-                    if (_ctrl.Location.X + _ctrl.Size.Width > _minx) _minx = _ctrl.Location.X + _ctrl.Size.Width;
-                    if (_ctrl.Location.Y + _ctrl.Size.Height > _miny) _miny = _ctrl.Location.Y + _ctrl.Size.Height;
+                    if (_ctrl.Location.X + _ctrl.Size.Width > _maxx) _maxx = _ctrl.Location.X + _ctrl.Size.Width;
+                    if (_ctrl.Location.Y + _ctrl.Size.Height > _maxy) _maxy = _ctrl.Location.Y + _ctrl.Size.Height;
                 }
 
                 m_lstSections[document_sections_tabs.SelectedIndex].section.Controls.Remove(m_selectedBox);
@@ -384,14 +384,14 @@ namespace rentaLio {
                     m_selectedBox.Paint += new PaintEventHandler(this.DrawBox_paint);
                     m_selectedBox.MouseUp += new MouseEventHandler(this.DragControl_MouseUp);
 
-                    m_selectedBox.Location = new System.Drawing.Point(_maxx, _maxy);
-                    m_selectedBox.Size = new System.Drawing.Size(_minx - _maxx, _miny - _maxy);
+                    m_selectedBox.Location = new System.Drawing.Point(_minx, _miny);
+                    m_selectedBox.Size = new System.Drawing.Size(_maxx - _minx, _maxy - _miny);
 
                     m_lstSections[document_sections_tabs.SelectedIndex].section.Controls.Add(m_selectedBox);
 
                     m_bIgnoreChange = true;
-                    widget_xpos_num.Value = System.Convert.ToDecimal(_maxx) / (decimal)8;
-                    widget_ypos_num.Value = System.Convert.ToDecimal(_maxy) / (decimal)8;
+                    widget_xpos_num.Value = System.Convert.ToDecimal(_minx) / (decimal)8;
+                    widget_ypos_num.Value = System.Convert.ToDecimal(_miny) / (decimal)8;
                     m_bIgnoreChange = false;
                 }
             }
@@ -399,7 +399,7 @@ namespace rentaLio {
         private void DragControl_Drag(object sender, System.Windows.Forms.MouseEventArgs e) {
             Control _ctrl = (Control)sender;
             Control _aux_ctrl = (Control)sender;
-            int _maxx = 9000, _maxy = 9000;
+            int _minx = 9000, _miny = 9000;
 
             if (e.Button == System.Windows.Forms.MouseButtons.Left && m_bMoused) {
                 int x = e.X - m_Xo;
@@ -426,7 +426,7 @@ namespace rentaLio {
                             else if ((m_iItemSelected[i].type == types_items.box) && (m_lstBoxes[(int)m_iItemSelected[i].idx].widget.Name == _ctrl.Name)) _selected = true;
                         
                         if (_selected) {
-                            _maxx = _ctrl.Location.X; _maxy = _ctrl.Location.Y;
+                            _minx = _ctrl.Location.X; _miny = _ctrl.Location.Y;
                             for (int i = 0; i < m_iItemSelected.Count(); i++) {
                                 if (m_iItemSelected[i].type == types_items.lbl || m_iItemSelected[i].type == types_items.txtbox) _aux_ctrl = m_lstLabels[(int)m_iItemSelected[i].idx].widget;
                                 else if (m_iItemSelected[i].type == types_items.picture) _aux_ctrl = m_lstPictures[(int)m_iItemSelected[i].idx].widget;
@@ -442,8 +442,8 @@ namespace rentaLio {
                                         _aux_ctrl.Size = new System.Drawing.Size(_aux_ctrl.Size.Width + 1, _aux_ctrl.Size.Height + 1);
                                         _aux_ctrl.Size = new System.Drawing.Size(_aux_ctrl.Size.Width - 1, _aux_ctrl.Size.Height - 1);
 
-                                        if (_aux_ctrl.Location.X < _maxx) _maxx = _aux_ctrl.Location.X;
-                                        if (_aux_ctrl.Location.Y < _maxy) _maxy = _aux_ctrl.Location.Y;
+                                        if (_aux_ctrl.Location.X < _minx) _minx = _aux_ctrl.Location.X;
+                                        if (_aux_ctrl.Location.Y < _miny) _miny = _aux_ctrl.Location.Y;
                                     }
                                 }
                             }
@@ -454,8 +454,8 @@ namespace rentaLio {
                                 m_selectedBox.Size = new System.Drawing.Size(m_selectedBox.Size.Width - 1, m_selectedBox.Size.Height - 1);
 
                                 m_bIgnoreChange = true;
-                                if (_maxx < widget_xpos_num.Maximum) widget_xpos_num.Value = System.Convert.ToDecimal(_maxx) / (decimal)8;
-                                if (_maxy < widget_ypos_num.Maximum) widget_ypos_num.Value = System.Convert.ToDecimal(_maxy) / (decimal)8;
+                                if (_minx < widget_xpos_num.Maximum) widget_xpos_num.Value = System.Convert.ToDecimal(_minx) / (decimal)8;
+                                if (_miny < widget_ypos_num.Maximum) widget_ypos_num.Value = System.Convert.ToDecimal(_miny) / (decimal)8;
                                 m_bIgnoreChange = false;
                             }
                         }
