@@ -11,22 +11,22 @@ namespace rentaLio {
             for (int i = 0; i < m_iItemSelected.Count(); i++) {
                 if ((m_iItemSelected[i].type == types_items.lbl) || (m_iItemSelected[i].type == types_items.txtbox)) {
                     if (m_lstLabels.Count > 0) {
-                        m_lstSections[document_sections_tabs.SelectedIndex].section.Controls.Remove(m_lstLabels[(int)m_iItemSelected[i].idx].widget);
-                        m_lstLabels[(int)m_iItemSelected[i].idx].widget.Dispose();
+                        m_lstSections[document_sections_tabs.SelectedIndex].section.Controls.Remove(m_lstLabels[m_iItemSelected[i].idx].widget);
+                        m_lstLabels[m_iItemSelected[i].idx].widget.Dispose();
                         m_lstLabels.RemoveAt(m_iItemSelected[i].idx);
                         m_iItemSelected.RemoveAt(i--);
                     }
                 } else if (m_iItemSelected[i].type == types_items.picture) {
                     if (m_lstPictures.Count > 0) {
-                        m_lstSections[document_sections_tabs.SelectedIndex].section.Controls.Remove(m_lstPictures[(int)m_iItemSelected[i].idx].widget);
-                        m_lstPictures[(int)m_iItemSelected[i].idx].widget.Dispose();
+                        m_lstSections[document_sections_tabs.SelectedIndex].section.Controls.Remove(m_lstPictures[m_iItemSelected[i].idx].widget);
+                        m_lstPictures[m_iItemSelected[i].idx].widget.Dispose();
                         m_lstPictures.RemoveAt(m_iItemSelected[i].idx);
                         m_iItemSelected.RemoveAt(i--);
                     }
                 } else if (m_iItemSelected[i].type == types_items.box) {
                     if (m_lstBoxes.Count > 0) {
-                        m_lstSections[document_sections_tabs.SelectedIndex].section.Controls.Remove(m_lstBoxes[(int)m_iItemSelected[i].idx].widget);
-                        m_lstBoxes[(int)m_iItemSelected[i].idx].widget.Dispose();
+                        m_lstSections[document_sections_tabs.SelectedIndex].section.Controls.Remove(m_lstBoxes[m_iItemSelected[i].idx].widget);
+                        m_lstBoxes[m_iItemSelected[i].idx].widget.Dispose();
                         m_lstBoxes.RemoveAt(m_iItemSelected[i].idx);
                         m_iItemSelected.RemoveAt(i--);
                     }
@@ -67,17 +67,17 @@ namespace rentaLio {
                 int _minx = 9000; int _miny = 9000; int _maxx = 0; int _maxy = 0;
 
                 for (int i = 0; i < m_iItemSelected.Count(); i++) {
-                    if (((m_iItemSelected[i].type == types_items.lbl) || (m_iItemSelected[i].type == types_items.txtbox)) &&  m_lstLabels[(int)m_iItemSelected[i].idx].widget.Name == _ctrl.Name) {
+                    if (((m_iItemSelected[i].type == types_items.lbl) || (m_iItemSelected[i].type == types_items.txtbox)) &&  m_lstLabels[m_iItemSelected[i].idx].widget.Name == _ctrl.Name) {
                         _unique_control = false;
                         m_lstLabels[m_iItemSelected[i].idx].widget.ForeColor = System.Drawing.Color.Black;
                         m_iItemSelected.RemoveAt(i);
                         break;
-                    } else if ((m_iItemSelected[i].type == types_items.picture) && m_lstPictures[(int)m_iItemSelected[i].idx].widget.Name == _ctrl.Name) {
+                    } else if ((m_iItemSelected[i].type == types_items.picture) && m_lstPictures[m_iItemSelected[i].idx].widget.Name == _ctrl.Name) {
                         _unique_control = false;
                         m_lstPictures[m_iItemSelected[i].idx].widget.ForeColor = System.Drawing.Color.Black;
                         m_iItemSelected.RemoveAt(i);
                         break;
-                    } else if ((m_iItemSelected[i].type == types_items.box) && m_lstBoxes[(int)m_iItemSelected[i].idx].widget.Name == _ctrl.Name) {
+                    } else if ((m_iItemSelected[i].type == types_items.box) && m_lstBoxes[m_iItemSelected[i].idx].widget.Name == _ctrl.Name) {
                         _unique_control = false;
                         m_lstBoxes[m_iItemSelected[i].idx].widget.ForeColor = System.Drawing.Color.Black;
                         m_iItemSelected.RemoveAt(i);
@@ -88,8 +88,8 @@ namespace rentaLio {
                 if (_unique_control) {
                     if (!m_bControl) {
                         for (int i = 0; i < m_iItemSelected.Count(); i++) {
-                            if ((m_iItemSelected[i].type == types_items.lbl) || (m_iItemSelected[i].type == types_items.txtbox)) m_lstLabels[(int)m_iItemSelected[i].idx].widget.ForeColor = System.Drawing.Color.Black;
-                            else if (m_iItemSelected[i].type == types_items.picture) m_lstPictures[(int)m_iItemSelected[i].idx].widget.ForeColor = System.Drawing.Color.Black;
+                            if ((m_iItemSelected[i].type == types_items.lbl) || (m_iItemSelected[i].type == types_items.txtbox)) m_lstLabels[m_iItemSelected[i].idx].widget.ForeColor = System.Drawing.Color.Black;
+                            else if (m_iItemSelected[i].type == types_items.picture) m_lstPictures[m_iItemSelected[i].idx].widget.ForeColor = System.Drawing.Color.Black;
                             else if (m_iItemSelected[i].type == types_items.box) m_lstBoxes[m_iItemSelected[i].idx].widget.ForeColor = System.Drawing.Color.Black;
                         }
 
@@ -97,10 +97,10 @@ namespace rentaLio {
                         m_lstSections[document_sections_tabs.SelectedIndex].section.Controls.Remove(m_selectedBox);
                     }
 
-                    if (_ctrl.Location.X > widget_xpos_num.Maximum) _ctrl.Location = new System.Drawing.Point(System.Convert.ToInt32(widget_xpos_num.Maximum), System.Convert.ToInt32(_ctrl.Location.Y));
-                    if (_ctrl.Location.X < widget_xpos_num.Minimum) _ctrl.Location = new System.Drawing.Point(System.Convert.ToInt32(widget_xpos_num.Minimum), System.Convert.ToInt32(_ctrl.Location.Y));
-                    if (_ctrl.Location.Y > widget_ypos_num.Maximum) _ctrl.Location = new System.Drawing.Point(System.Convert.ToInt32(_ctrl.Location.X), System.Convert.ToInt32(widget_ypos_num.Maximum));
-                    if (_ctrl.Location.Y < widget_ypos_num.Minimum) _ctrl.Location = new System.Drawing.Point(System.Convert.ToInt32(_ctrl.Location.X), System.Convert.ToInt32(widget_ypos_num.Minimum));
+                    if (_ctrl.Location.X > widget_xpos_num.Maximum) _ctrl.Location = new System.Drawing.Point(System.Convert.ToInt32(widget_xpos_num.Maximum), _ctrl.Location.Y);
+                    if (_ctrl.Location.X < widget_xpos_num.Minimum) _ctrl.Location = new System.Drawing.Point(System.Convert.ToInt32(widget_xpos_num.Minimum), _ctrl.Location.Y);
+                    if (_ctrl.Location.Y > widget_ypos_num.Maximum) _ctrl.Location = new System.Drawing.Point(_ctrl.Location.X, System.Convert.ToInt32(widget_ypos_num.Maximum));
+                    if (_ctrl.Location.Y < widget_ypos_num.Minimum) _ctrl.Location = new System.Drawing.Point(_ctrl.Location.X, System.Convert.ToInt32(widget_ypos_num.Minimum));
 
                     _ctrl.ForeColor = System.Drawing.Color.FromArgb(255, 6, 128, 35);
 
@@ -127,8 +127,8 @@ namespace rentaLio {
                         widget_posTL_btn.Enabled = true; widget_posT_btn.Enabled = true; widget_posTR_btn.Enabled = true;
                         widget_posL_btn.Enabled = true; widget_posC_btn.Enabled = true; widget_posR_btn.Enabled = true;
 
-                        widget_width_num.Value = (decimal)(_aux_lbl.Size.Width / 8);
-                        widget_height_num.Value = (decimal)(_aux_lbl.Size.Height / 8);
+                        widget_width_num.Value = _aux_lbl.Size.Width / 8;
+                        widget_height_num.Value = _aux_lbl.Size.Height / 8;
                         widget_alignleft_chkbtn.Checked = (_aux_lbl.TextAlign == System.Drawing.ContentAlignment.TopLeft);
                         widget_aligncenter_chkbtn.Checked = (_aux_lbl.TextAlign == System.Drawing.ContentAlignment.TopCenter);
                         widget_alignright_chkbtn.Checked = (_aux_lbl.TextAlign == System.Drawing.ContentAlignment.TopRight);
@@ -139,27 +139,27 @@ namespace rentaLio {
                         for (int i = 0; i < m_lstLabels.Count; i++) {
                             if (m_lstLabels[i].widget.Name == _ctrl.Name) {
                                 item.idx = i;
-                                widget_fontsize_num.Value = (decimal)m_lstLabels[i].font_size;
+                                widget_fontsize_num.Value = m_lstLabels[i].font_size;
                                 widget_font_cmbbox.SelectedItem = m_lstLabels[i].font;
                                 break;
                             }
                         }
 
-                        if(m_lstLabels[(int)item.idx].cond_enable) {
-                            if(m_lstLabels[(int)item.idx].condition == "none") widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_none;
-                            else if (m_lstLabels[(int)item.idx].condition == "equal") widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_equal;
-                            else if (m_lstLabels[(int)item.idx].condition == "not equal") widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_not_equal;
-                            widget_fieldcond_cmbbox.SelectedItem = m_lstLabels[(int)item.idx].cond_resource;
-                            widget_valuecond_txtbox.Text = m_lstLabels[(int)item.idx].cond_value;
+                        if(m_lstLabels[item.idx].cond_enable) {
+                            if(m_lstLabels[item.idx].condition == "none") widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_none;
+                            else if (m_lstLabels[item.idx].condition == "equal") widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_equal;
+                            else if (m_lstLabels[item.idx].condition == "not equal") widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_not_equal;
+                            widget_fieldcond_cmbbox.SelectedItem = m_lstLabels[item.idx].cond_resource;
+                            widget_valuecond_txtbox.Text = m_lstLabels[item.idx].cond_value;
                         } else {
                             widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_none;
                             widget_fieldcond_cmbbox.SelectedIndex = 0;
                             widget_valuecond_txtbox.Text = "";
                         }
 
-                        if(m_lstLabels[(int)item.idx].orientation == "horizontal" || m_lstLabels[(int)item.idx].orientation == "Horizontal") {
+                        if(m_lstLabels[item.idx].orientation == "horizontal" || m_lstLabels[item.idx].orientation == "Horizontal") {
                             widget_orientation_cmbbox.SelectedIndex = (int)orientation_type.horizontal;
-                        } else if (m_lstLabels[(int)item.idx].orientation == "vertical" || m_lstLabels[(int)item.idx].orientation == "Vertical") {
+                        } else if (m_lstLabels[item.idx].orientation == "vertical" || m_lstLabels[item.idx].orientation == "Vertical") {
                             widget_orientation_cmbbox.SelectedIndex = (int)orientation_type.vertical;
                         }
 
@@ -185,8 +185,8 @@ namespace rentaLio {
                         widget_posTL_btn.Enabled = true; widget_posT_btn.Enabled = true; widget_posTR_btn.Enabled = true;
                         widget_posL_btn.Enabled = true; widget_posC_btn.Enabled = true; widget_posR_btn.Enabled = true;
 
-                        widget_width_num.Value = (decimal)(_aux_lbl.Size.Width / 8);
-                        widget_height_num.Value = (decimal)(_aux_lbl.Size.Height / 8);
+                        widget_width_num.Value = _aux_lbl.Size.Width / 8;
+                        widget_height_num.Value = _aux_lbl.Size.Height / 8;
                         widget_field_cmbbx.Items.Clear();
                         widget_field_cmbbx.Items.AddRange(m_collLine);
                       
@@ -195,18 +195,18 @@ namespace rentaLio {
                         for (int i = 0; i < m_lstLabels.Count; i++) {
                             if (m_lstLabels[i].widget.Name == _ctrl.Name) {
                                 item.idx = i;
-                                widget_fontsize_num.Value = (decimal)m_lstLabels[i].font_size;
+                                widget_fontsize_num.Value = m_lstLabels[i].font_size;
                                 widget_font_cmbbox.SelectedItem = m_lstLabels[i].font;
                                 widget_field_cmbbx.SelectedItem = _aux_lbl.Text;
-                                widget_id_txtbox.Value = (decimal)m_lstLabels[i].id;
+                                widget_id_txtbox.Value = m_lstLabels[i].id;
                                 break;
                             }
                         }
 
-                        if (m_lstLabels[(int)item.idx].cond_enable) {
-                            if (m_lstLabels[(int)item.idx].condition == "none") widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_none;
-                            else if (m_lstLabels[(int)item.idx].condition == "equal") widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_equal;
-                            else if (m_lstLabels[(int)item.idx].condition == "not equal") widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_not_equal;
+                        if (m_lstLabels[item.idx].cond_enable) {
+                            if (m_lstLabels[item.idx].condition == "none") widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_none;
+                            else if (m_lstLabels[item.idx].condition == "equal") widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_equal;
+                            else if (m_lstLabels[item.idx].condition == "not equal") widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_not_equal;
                             widget_fieldcond_cmbbox.SelectedItem = m_lstLabels[item.idx].cond_resource;
                             widget_valuecond_txtbox.Text = m_lstLabels[item.idx].cond_value;
                         } else {
@@ -215,9 +215,9 @@ namespace rentaLio {
                             widget_valuecond_txtbox.Text = "";
                         }
 
-                        if (m_lstLabels[(int)item.idx].orientation == "horizontal" || m_lstLabels[(int)item.idx].orientation == "Horizontal") {
+                        if (m_lstLabels[item.idx].orientation == "horizontal" || m_lstLabels[item.idx].orientation == "Horizontal") {
                             widget_orientation_cmbbox.SelectedIndex = (int)orientation_type.horizontal;
-                        } else if (m_lstLabels[(int)item.idx].orientation == "vertical" || m_lstLabels[(int)item.idx].orientation == "Vertical") {
+                        } else if (m_lstLabels[item.idx].orientation == "vertical" || m_lstLabels[item.idx].orientation == "Vertical") {
                             widget_orientation_cmbbox.SelectedIndex = (int)orientation_type.vertical;
                         }
 
@@ -272,26 +272,26 @@ namespace rentaLio {
                                 }
                             }
 
-                            if (m_lstPictures[(int)item.idx].cond_enable) {
-                                if (m_lstPictures[(int)item.idx].condition == "none") widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_none;
-                                else if (m_lstPictures[(int)item.idx].condition == "equal") widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_equal;
-                                else if (m_lstPictures[(int)item.idx].condition == "not equal") widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_not_equal;
-                                widget_fieldcond_cmbbox.SelectedItem = m_lstPictures[(int)item.idx].cond_resource;
-                                widget_valuecond_txtbox.Text = m_lstPictures[(int)item.idx].cond_value;
+                            if (m_lstPictures[item.idx].cond_enable) {
+                                if (m_lstPictures[item.idx].condition == "none") widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_none;
+                                else if (m_lstPictures[item.idx].condition == "equal") widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_equal;
+                                else if (m_lstPictures[item.idx].condition == "not equal") widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_not_equal;
+                                widget_fieldcond_cmbbox.SelectedItem = m_lstPictures[item.idx].cond_resource;
+                                widget_valuecond_txtbox.Text = m_lstPictures[item.idx].cond_value;
                             } else {
                                 widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_none;
                                 widget_fieldcond_cmbbox.SelectedIndex = 0;
                                 widget_valuecond_txtbox.Text = "";
                             }
 
-                            if (m_lstPictures[(int)item.idx].orientation == "horizontal" || m_lstPictures[(int)item.idx].orientation == "Horizontal") {
+                            if (m_lstPictures[item.idx].orientation == "horizontal" || m_lstPictures[item.idx].orientation == "Horizontal") {
                                 widget_orientation_cmbbox.SelectedIndex = (int)orientation_type.horizontal;
-                            } else if (m_lstPictures[(int)item.idx].orientation == "vertical" || m_lstPictures[(int)item.idx].orientation == "Vertical") {
+                            } else if (m_lstPictures[item.idx].orientation == "vertical" || m_lstPictures[item.idx].orientation == "Vertical") {
                                 widget_orientation_cmbbox.SelectedIndex = (int)orientation_type.vertical;
                             }
 
-                            widget_width_num.Value = (decimal)(_aux_box.Size.Width / 8);
-                            widget_height_num.Value = (decimal)(_aux_box.Size.Height / 8);
+                            widget_width_num.Value = _aux_box.Size.Width / 8;
+                            widget_height_num.Value = _aux_box.Size.Height / 8;
                         }
                     } else if (_ctrl.Name.StartsWith("box_")) {
                         if (m_lstBoxes.Count > 0) {
@@ -329,20 +329,20 @@ namespace rentaLio {
                                 }
                             }
 
-                            if (m_lstBoxes[(int)item.idx].cond_enable) {
-                                if (m_lstBoxes[(int)item.idx].condition == "none") widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_none;
-                                else if (m_lstBoxes[(int)item.idx].condition == "equal") widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_equal;
-                                else if (m_lstBoxes[(int)item.idx].condition == "not equal") widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_not_equal;
-                                widget_fieldcond_cmbbox.SelectedItem = m_lstBoxes[(int)item.idx].cond_resource;
-                                widget_valuecond_txtbox.Text = m_lstBoxes[(int)item.idx].cond_value;
+                            if (m_lstBoxes[item.idx].cond_enable) {
+                                if (m_lstBoxes[item.idx].condition == "none") widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_none;
+                                else if (m_lstBoxes[item.idx].condition == "equal") widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_equal;
+                                else if (m_lstBoxes[item.idx].condition == "not equal") widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_not_equal;
+                                widget_fieldcond_cmbbox.SelectedItem = m_lstBoxes[item.idx].cond_resource;
+                                widget_valuecond_txtbox.Text = m_lstBoxes[item.idx].cond_value;
                             } else {
                                 widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_none;
                                 widget_fieldcond_cmbbox.SelectedIndex = 0;
                                 widget_valuecond_txtbox.Text = "";
                             }
 
-                            widget_width_num.Value = (decimal)(_aux_box.Size.Width / 8);
-                            widget_height_num.Value = (decimal)(_aux_box.Size.Height / 8);
+                            widget_width_num.Value = _aux_box.Size.Width / 8;
+                            widget_height_num.Value = _aux_box.Size.Height / 8;
                         }
                     }
 
@@ -354,9 +354,9 @@ namespace rentaLio {
                 }
 
                 for (int i = 0; i < m_iItemSelected.Count(); i++) {
-                    if (m_iItemSelected[i].type == types_items.lbl || m_iItemSelected[i].type == types_items.txtbox) _ctrl = m_lstLabels[(int)m_iItemSelected[i].idx].widget;
-                    else if (m_iItemSelected[i].type == types_items.picture) _ctrl = m_lstPictures[(int)m_iItemSelected[i].idx].widget;
-                    else if (m_iItemSelected[i].type == types_items.box) _ctrl = m_lstBoxes[(int)m_iItemSelected[i].idx].widget;
+                    if (m_iItemSelected[i].type == types_items.lbl || m_iItemSelected[i].type == types_items.txtbox) _ctrl = m_lstLabels[m_iItemSelected[i].idx].widget;
+                    else if (m_iItemSelected[i].type == types_items.picture) _ctrl = m_lstPictures[m_iItemSelected[i].idx].widget;
+                    else if (m_iItemSelected[i].type == types_items.box) _ctrl = m_lstBoxes[m_iItemSelected[i].idx].widget;
 
                     if (_ctrl.Location.X < _minx) _minx = _ctrl.Location.X;
                     if (_ctrl.Location.Y < _miny) _miny = _ctrl.Location.Y;
@@ -390,8 +390,8 @@ namespace rentaLio {
                     m_lstSections[document_sections_tabs.SelectedIndex].section.Controls.Add(m_selectedBox);
 
                     m_bIgnoreChange = true;
-                    widget_xpos_num.Value = System.Convert.ToDecimal(_minx) / (decimal)8;
-                    widget_ypos_num.Value = System.Convert.ToDecimal(_miny) / (decimal)8;
+                    widget_xpos_num.Value = System.Convert.ToDecimal(_minx) / 8;
+                    widget_ypos_num.Value = System.Convert.ToDecimal(_miny) / 8;
                     m_bIgnoreChange = false;
                 }
             }
@@ -411,26 +411,26 @@ namespace rentaLio {
                     if (_new_location.X > widget_xpos_num.Minimum && _new_location.X < widget_xpos_num.Maximum || _new_location.Y > widget_ypos_num.Minimum && _new_location.Y < widget_ypos_num.Maximum) {
                         if (_new_location.X > widget_xpos_num.Minimum && _new_location.X < widget_xpos_num.Maximum) {
                             _ctrl.Location = new System.Drawing.Point(_new_location.X, _ctrl.Location.Y);
-                            widget_xpos_num.Value = System.Convert.ToDecimal(_ctrl.Location.X) / (decimal)8;
+                            widget_xpos_num.Value = System.Convert.ToDecimal(_ctrl.Location.X) / 8;
                         }
                         if (_new_location.Y > widget_ypos_num.Minimum && _new_location.Y < widget_ypos_num.Maximum) {
                             _ctrl.Location = new System.Drawing.Point(_ctrl.Location.X, _new_location.Y);
-                            widget_ypos_num.Value = System.Convert.ToDecimal(_ctrl.Location.Y) / (decimal)8;
+                            widget_ypos_num.Value = System.Convert.ToDecimal(_ctrl.Location.Y) / 8;
                         }
                         _ctrl.Size = new System.Drawing.Size(_ctrl.Size.Width + 1, _ctrl.Size.Height + 1);
                         _ctrl.Size = new System.Drawing.Size(_ctrl.Size.Width - 1, _ctrl.Size.Height - 1);
 
                         Boolean _selected = false;
-                        for (int i = 0; i < m_iItemSelected.Count; i++) if(((m_iItemSelected[i].type == types_items.lbl) || (m_iItemSelected[i].type == types_items.txtbox)) && (m_lstLabels[(int)m_iItemSelected[i].idx].widget.Name == _ctrl.Name)) _selected = true;
-                            else if ((m_iItemSelected[i].type == types_items.picture) && (m_lstPictures[(int)m_iItemSelected[i].idx].widget.Name == _ctrl.Name)) _selected = true;
-                            else if ((m_iItemSelected[i].type == types_items.box) && (m_lstBoxes[(int)m_iItemSelected[i].idx].widget.Name == _ctrl.Name)) _selected = true;
+                        for (int i = 0; i < m_iItemSelected.Count; i++) if(((m_iItemSelected[i].type == types_items.lbl) || (m_iItemSelected[i].type == types_items.txtbox)) && (m_lstLabels[m_iItemSelected[i].idx].widget.Name == _ctrl.Name)) _selected = true;
+                            else if ((m_iItemSelected[i].type == types_items.picture) && (m_lstPictures[m_iItemSelected[i].idx].widget.Name == _ctrl.Name)) _selected = true;
+                            else if ((m_iItemSelected[i].type == types_items.box) && (m_lstBoxes[m_iItemSelected[i].idx].widget.Name == _ctrl.Name)) _selected = true;
                         
                         if (_selected) {
                             _minx = _ctrl.Location.X; _miny = _ctrl.Location.Y;
                             for (int i = 0; i < m_iItemSelected.Count(); i++) {
-                                if (m_iItemSelected[i].type == types_items.lbl || m_iItemSelected[i].type == types_items.txtbox) _aux_ctrl = m_lstLabels[(int)m_iItemSelected[i].idx].widget;
-                                else if (m_iItemSelected[i].type == types_items.picture) _aux_ctrl = m_lstPictures[(int)m_iItemSelected[i].idx].widget;
-                                else if (m_iItemSelected[i].type == types_items.box) _aux_ctrl = m_lstBoxes[(int)m_iItemSelected[i].idx].widget;
+                                if (m_iItemSelected[i].type == types_items.lbl || m_iItemSelected[i].type == types_items.txtbox) _aux_ctrl = m_lstLabels[m_iItemSelected[i].idx].widget;
+                                else if (m_iItemSelected[i].type == types_items.picture) _aux_ctrl = m_lstPictures[m_iItemSelected[i].idx].widget;
+                                else if (m_iItemSelected[i].type == types_items.box) _aux_ctrl = m_lstBoxes[m_iItemSelected[i].idx].widget;
 
                                 if (_ctrl.Name != _aux_ctrl.Name) {
                                     _new_aux_location = new System.Drawing.Point(_aux_ctrl.Left + x, _aux_ctrl.Top + y);
@@ -454,8 +454,8 @@ namespace rentaLio {
                                 m_selectedBox.Size = new System.Drawing.Size(m_selectedBox.Size.Width - 1, m_selectedBox.Size.Height - 1);
 
                                 m_bIgnoreChange = true;
-                                if (_minx < widget_xpos_num.Maximum) widget_xpos_num.Value = System.Convert.ToDecimal(_minx) / (decimal)8;
-                                if (_miny < widget_ypos_num.Maximum) widget_ypos_num.Value = System.Convert.ToDecimal(_miny) / (decimal)8;
+                                if (_minx < widget_xpos_num.Maximum) widget_xpos_num.Value = System.Convert.ToDecimal(_minx) / 8;
+                                if (_miny < widget_ypos_num.Maximum) widget_ypos_num.Value = System.Convert.ToDecimal(_miny) / 8;
                                 m_bIgnoreChange = false;
                             }
                         }
@@ -468,8 +468,8 @@ namespace rentaLio {
             m_bMoused = false;
             if (e.Button == System.Windows.Forms.MouseButtons.Right) {
                 for (int i = 0; i < m_iItemSelected.Count(); i++) {
-                    if (m_iItemSelected[i].type == types_items.lbl || m_iItemSelected[i].type == types_items.txtbox) m_lstLabels[(int)m_iItemSelected[i].idx].widget.ForeColor = System.Drawing.Color.Black;
-                    else if (m_iItemSelected[i].type == types_items.picture) m_lstPictures[(int)m_iItemSelected[i].idx].widget.ForeColor = System.Drawing.Color.Black;
+                    if (m_iItemSelected[i].type == types_items.lbl || m_iItemSelected[i].type == types_items.txtbox) m_lstLabels[m_iItemSelected[i].idx].widget.ForeColor = System.Drawing.Color.Black;
+                    else if (m_iItemSelected[i].type == types_items.picture) m_lstPictures[m_iItemSelected[i].idx].widget.ForeColor = System.Drawing.Color.Black;
                     else if (m_iItemSelected[i].type == types_items.box) m_lstBoxes[m_iItemSelected[i].idx].widget.ForeColor = System.Drawing.Color.Black;
                 }
                 m_iItemSelected.Clear();
