@@ -188,7 +188,7 @@ namespace rentaLio
             {
                 var gfx = e.Graphics; //Inicializar gfx
                 Brush nbrush = new SolidBrush(Color.FromArgb(255, 6, 197, 35));
-                Pen npen = new Pen(nbrush, (float)3.0);
+                Pen npen = new Pen(nbrush, 3);
                 npen.DashStyle = DashStyle.Dot;
                 // DrawRectangle covers one pixel more than the width and height, so subtracting
                 // one keeps the right and bottom edges inside the control.

@@ -50,7 +50,7 @@ namespace rentaLio
             new_label.widget.Name = "txt_" + Convert.ToString(++m_iTxtCnt);
             // The on-screen font is fixed at 12 points; the size chosen in widget_fontsize_num is
             // stored separately in font_size.
-            new_label.widget.Font = new Font(new_label.widget.Font.FontFamily, (float)12, (FontStyle)new_label.widget.Font.Style);
+            new_label.widget.Font = new Font(new_label.widget.Font.FontFamily, 12, new_label.widget.Font.Style);
             // SelectedItem must be non-null here, otherwise ToString throws.
             new_label.font = widget_font_cmbbox.SelectedItem.ToString();
             new_label.font_size = Convert.ToInt32(widget_fontsize_num.Value);
@@ -182,9 +182,9 @@ namespace rentaLio
             }
 
             // TextAlign was set to TopLeft above, so only the left button ends up checked.
-            widget_alignleft_chkbtn.Checked = (new_label.widget.TextAlign == ContentAlignment.TopLeft) ? true : false;
-            widget_aligncenter_chkbtn.Checked = (new_label.widget.TextAlign == ContentAlignment.TopCenter) ? true : false;
-            widget_alignright_chkbtn.Checked = (new_label.widget.TextAlign == ContentAlignment.TopRight) ? true : false;
+            widget_alignleft_chkbtn.Checked = new_label.widget.TextAlign == ContentAlignment.TopLeft;
+            widget_aligncenter_chkbtn.Checked = new_label.widget.TextAlign == ContentAlignment.TopCenter;
+            widget_alignright_chkbtn.Checked = new_label.widget.TextAlign == ContentAlignment.TopRight;
 
             m_selectedBox.Name = "SelBox";
             m_selectedBox.SizeMode = PictureBoxSizeMode.StretchImage;

@@ -44,7 +44,7 @@ namespace rentaLio {
 				else if (m_iItemSelected[iI].type == types_items.picture) widget = m_lstPictures[m_iItemSelected[iI].idx].widget;
 				else if (m_iItemSelected[iI].type == types_items.box) widget = m_lstBoxes[m_iItemSelected[iI].idx].widget;
 
-				widget.Location = new Point(Convert.ToInt32(widget.Location.X - idiffX), Convert.ToInt32(widget.Location.Y - idiffY));
+				widget.Location = new Point(widget.Location.X - idiffX, widget.Location.Y - idiffY);
 
 				// Growing by one pixel and shrinking back leaves the size unchanged, but it sets
 				// Size to a different value twice, so size-change handling runs on the moved
@@ -103,7 +103,7 @@ namespace rentaLio {
 				else if (m_iItemSelected[iI].type == types_items.picture) widget = m_lstPictures[m_iItemSelected[iI].idx].widget;
 				else if (m_iItemSelected[iI].type == types_items.box) widget = m_lstBoxes[m_iItemSelected[iI].idx].widget;
 
-				widget.Location = new Point(Convert.ToInt32(widget.Location.X - idiffX), Convert.ToInt32(widget.Location.Y - idiffY));
+				widget.Location = new Point(widget.Location.X - idiffX, widget.Location.Y - idiffY);
 
 				widget.Size = new Size(widget.Size.Width + 1, widget.Size.Height + 1);
 				widget.Size = new Size(widget.Size.Width - 1, widget.Size.Height - 1);

@@ -49,7 +49,7 @@ namespace rentaLio
                         c = m_lstPictures[m_iItemSelected[i].idx].widget;
                     else if (m_iItemSelected[i].type == types_items.box)
                         c = m_lstBoxes[m_iItemSelected[i].idx].widget;
-                    c.Location = new Point(Convert.ToInt32((int)c.Location.X - pos_dif_x), Convert.ToInt32(c.Location.Y));
+                    c.Location = new Point(Convert.ToInt32(c.Location.X - pos_dif_x), c.Location.Y);
                     // Growing by one pixel and shrinking back leaves the size unchanged. The
                     // control still goes through two real size changes, so its resize handling and
                     // repaint run after the move.
@@ -58,7 +58,7 @@ namespace rentaLio
                 }
                 // The frame gets the same offset as the items rather than the spinner value, so
                 // its margin around the group is kept.
-                m_selectedBox.Location = new Point(Convert.ToInt32((int)m_selectedBox.Location.X - pos_dif_x), m_selectedBox.Location.Y);
+                m_selectedBox.Location = new Point(Convert.ToInt32(m_selectedBox.Location.X - pos_dif_x), m_selectedBox.Location.Y);
                 m_selectedBox.Size = new Size(m_selectedBox.Size.Width + 1, m_selectedBox.Size.Height + 1);
                 m_selectedBox.Size = new Size(m_selectedBox.Size.Width - 1, m_selectedBox.Size.Height - 1);
             }
@@ -101,11 +101,11 @@ namespace rentaLio
                         c = m_lstPictures[m_iItemSelected[i].idx].widget;
                     else if (m_iItemSelected[i].type == types_items.box)
                         c = m_lstBoxes[m_iItemSelected[i].idx].widget;
-                    c.Location = new Point(Convert.ToInt32(c.Location.X), Convert.ToInt32((int)c.Location.Y - pos_dif_y));
+                    c.Location = new Point(c.Location.X, Convert.ToInt32(c.Location.Y - pos_dif_y));
                     c.Size = new Size(c.Size.Width + 1, c.Size.Height + 1);
                     c.Size = new Size(c.Size.Width - 1, c.Size.Height - 1);
                 }
-                m_selectedBox.Location = new Point(m_selectedBox.Location.X, Convert.ToInt32((int)m_selectedBox.Location.Y - pos_dif_y));
+                m_selectedBox.Location = new Point(m_selectedBox.Location.X, Convert.ToInt32(m_selectedBox.Location.Y - pos_dif_y));
                 m_selectedBox.Size = new Size(m_selectedBox.Size.Width + 1, m_selectedBox.Size.Height + 1);
                 m_selectedBox.Size = new Size(m_selectedBox.Size.Width - 1, m_selectedBox.Size.Height - 1);
             }
@@ -220,7 +220,7 @@ namespace rentaLio
                         // The stored font_size is the spinner value, but the label is drawn at 70
                         // % of it, truncated: 12 gives 8.4, drawn at 8. The value must be at least
                         // 2, because Font needs a size above zero and 1 would scale to 0.
-                        label.widget.Font = new Font(label.widget.Font.FontFamily, (int)((double)label.font_size * 0.7), label.widget.Font.Style);
+                        label.widget.Font = new Font(label.widget.Font.FontFamily, (int)(label.font_size * 0.7), label.widget.Font.Style);
                         // The label is made tall enough for the unscaled size plus 3 pixels, e.g.
                         // 20 makes it at least 23 high. It is only grown here, never shrunk.
                         if (label.font_size + 3 > m_lstLabels[m_iItemSelected[i].idx].widget.Size.Height)
@@ -474,7 +474,7 @@ namespace rentaLio
                     if (m_iItemSelected[i].type == types_items.lbl || m_iItemSelected[i].type == types_items.txtbox)
                     {
                         label_item label = m_lstLabels[m_iItemSelected[i].idx];
-                        label.cond_enable = widget_condition_cmbbox.SelectedIndex == 0 ? false : true;
+                        label.cond_enable = widget_condition_cmbbox.SelectedIndex != 0;
                         // The field list must have a selection here, since its item is read
                         // without a null check.
                         label.cond_resource = widget_fieldcond_cmbbox.SelectedItem.ToString();
@@ -496,7 +496,7 @@ namespace rentaLio
                     else if (m_iItemSelected[i].type == types_items.picture)
                     {
                         picture_item picture = m_lstPictures[m_iItemSelected[i].idx];
-                        picture.cond_enable = widget_condition_cmbbox.SelectedIndex == 0 ? false : true;
+                        picture.cond_enable = widget_condition_cmbbox.SelectedIndex != 0;
                         picture.cond_resource = widget_fieldcond_cmbbox.SelectedItem.ToString();
                         switch (widget_condition_cmbbox.SelectedIndex)
                         {
@@ -585,7 +585,7 @@ namespace rentaLio
             if (m_bMoused && !m_bOpening && m_lstSections.Count() > 0)
             {
                 section_item section = m_lstSections[document_sections_tabs.SelectedIndex];
-                section.cond_enable = section_condition_cmbbox.SelectedIndex == 0 ? false : true;
+                section.cond_enable = section_condition_cmbbox.SelectedIndex != 0;
                 // Unlike the field handler, this reads the field without a null check, so the
                 // field list must have a selection.
                 section.cond_resource = section_fieldcond_cmbbox.SelectedItem.ToString();
@@ -649,7 +649,7 @@ namespace rentaLio
                 section_item section = m_lstSections[document_sections_tabs.SelectedIndex];
                 // The condition index was just set to 1, so this always gives cond_enable true and
                 // "equal".
-                section.cond_enable = section_condition_cmbbox.SelectedIndex == 0 ? false : true;
+                section.cond_enable = section_condition_cmbbox.SelectedIndex != 0;
                 section.cond_resource = section_fieldcond_cmbbox.SelectedItem.ToString();
                 switch (section_condition_cmbbox.SelectedIndex)
                 {
