@@ -255,7 +255,7 @@ namespace rentaLio
                         // at i.
                         if (m_iItemSelected[j].idx > m_iItemSelected[i].idx && m_iItemSelected[j].type == m_iItemSelected[i].type)
                         {
-                            var idx = m_iItemSelected[j]; idx.idx--; m_iItemSelected[j] = idx;
+                            var item = m_iItemSelected[j]; item.idx--; m_iItemSelected[j] = item;
                         }
                     }
                     // Dropping entry i and stepping i back makes the loop process index 0 each
@@ -372,7 +372,6 @@ namespace rentaLio
         //Deshabilita el botón de control
         private void KeyUnPressed(object sender, KeyEventArgs e)
         {
-            Control control = (Control)sender;
             if (e.KeyCode == Keys.ControlKey)
             {
                 m_bControl = false;
@@ -453,7 +452,7 @@ namespace rentaLio
                         if(m_lstLabels[j].section_id == i)
                         {
                             int xpos;
-                            xpos = xpos = m_lstLabels[j].widget.Location.X;
+                            xpos = m_lstLabels[j].widget.Location.X;
                             // ContentAlignment.TopLeft, TopCenter and TopRight lose their first
                             // three characters here and give left, center or right; e.g. TopCenter
                             // gives center.

@@ -18,7 +18,6 @@ namespace rentaLio
         private void Shortcut_addentry_Click(object sender, EventArgs e)
         {
             label_item new_label = new label_item();
-            TransparentLabel label;
 
             item_selected tmp_selected_item = new item_selected();
 
@@ -649,8 +648,7 @@ namespace rentaLio
                     // Every selected widget gets the same width, in units of 8 pixels.
                     // Convert.ToInt32 on a decimal rounds half to even, so 12.0625 gives 96.5 and
                     // then 96 pixels.
-                    Size tmp_size = new Size(Convert.ToInt32(widget_width_num.Value * 8), widget.Size.Height);
-                    widget.Size = tmp_size;
+                    widget.Size = new Size(Convert.ToInt32(widget_width_num.Value * 8), widget.Size.Height);
 
                     // x_pos and y_pos start at 9000 and shrink to the smallest left and top edges,
                     // while width and height grow to the largest right and bottom edges. For
@@ -698,8 +696,7 @@ namespace rentaLio
 
                     // Same rule as for width. A value of 15 gives 120 pixels on every selected
                     // widget, and each keeps its own width.
-                    Size tmp_size = new Size(widget.Size.Width, Convert.ToInt32(widget_height_num.Value * 8));
-                    widget.Size = tmp_size;
+                    widget.Size = new Size(widget.Size.Width, Convert.ToInt32(widget_height_num.Value * 8));
 
                     if (widget.Location.X < x_pos) 
                         x_pos = widget.Location.X;

@@ -17,7 +17,6 @@ namespace rentaLio
             // 9000 seeds the minimum so the first selected item's X replaces it. A position of
             // 9000 or more would never become the minimum.
             Decimal min_x = new Decimal(9000);
-            Decimal max_x = 0;
             Decimal pos_x = 0;
             Decimal pos_dif_x = 0;
             if (!m_bMoused && !m_bIgnoreChange)
@@ -32,8 +31,6 @@ namespace rentaLio
                         c = m_lstBoxes[m_iItemSelected[i].idx].widget;
                     if (c.Location.X < min_x)
                         min_x = c.Location.X;
-                    if (c.Location.X + c.Size.Width > max_x)
-                        max_x = c.Location.X + c.Size.Width;
                 }
                 // The position spinner counts in steps of 8 pixels, so a value of 5 means X = 40.
                 // The whole selection shifts by one common offset, so its leftmost edge lands
@@ -71,7 +68,6 @@ namespace rentaLio
         {
             Control c = (Control)sender;
             Decimal min_y = new Decimal(9000);
-            Decimal max_y = 0;
             Decimal pos_y = 0;
             Decimal pos_dif_y = 0;
             if (!m_bMoused && !m_bIgnoreChange)
@@ -86,8 +82,6 @@ namespace rentaLio
                         c = m_lstBoxes[m_iItemSelected[i].idx].widget;
                     if (c.Location.Y < min_y)
                         min_y = c.Location.Y;
-                    if (c.Location.Y + c.Size.Height > max_y)
-                        max_y = c.Location.Y + c.Size.Height;
                 }
                 // Same 8-pixel steps as X: a value of 4 puts the topmost edge of the selection at
                 // Y = 32.
@@ -208,7 +202,6 @@ namespace rentaLio
 
         private void Widget_fontsize_num_ValueChanged(object sender, EventArgs e)
         {
-            int font_size = Convert.ToInt32(widget_fontsize_num.Value);
             if (!m_bMoused && !m_bOpening)
             {
                 for (int i = 0; i < m_iItemSelected.Count(); i++)
