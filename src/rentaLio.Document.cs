@@ -276,18 +276,18 @@ namespace rentaLio
                     // The stored condition maps to the combo index as "none" = 0, "equal" = 1,
                     // "not equal" = 2. Any other string leaves the combo as it was.
                     if (m_lstSections[document_sections_tabs.SelectedIndex].condition == "none")
-                        section_condition_cmbbox.SelectedIndex = 0;
+                        section_condition_cmbbox.SelectedIndex = (int)cond_type.cond_none;
                     else if (m_lstSections[document_sections_tabs.SelectedIndex].condition == "equal")
-                        section_condition_cmbbox.SelectedIndex = 1;
+                        section_condition_cmbbox.SelectedIndex = (int)cond_type.cond_equal;
                     else if (m_lstSections[document_sections_tabs.SelectedIndex].condition == "not equal")
-                        section_condition_cmbbox.SelectedIndex = 2;
+                        section_condition_cmbbox.SelectedIndex = (int)cond_type.cond_not_equal;
 
                     section_fieldcond_cmbbox.SelectedItem = m_lstSections[document_sections_tabs.SelectedIndex].cond_resource;
                     section_valuecond_txtbox.Text = m_lstSections[document_sections_tabs.SelectedIndex].cond_value;
                 }
                 else
                 {
-                    section_condition_cmbbox.SelectedIndex = 0;
+                    section_condition_cmbbox.SelectedIndex = (int)cond_type.cond_none;
                     section_fieldcond_cmbbox.SelectedIndex = 0;
                     section_valuecond_txtbox.Text = "";
                 }
@@ -451,7 +451,7 @@ namespace rentaLio
             section_valuecond_txtbox.Enabled = true;
             section_valuecond_txtbox.Text = "";
             section_fieldcond_cmbbox.SelectedIndex = 0;
-            section_condition_cmbbox.SelectedIndex = 0;
+            section_condition_cmbbox.SelectedIndex = (int)cond_type.cond_none;
             section_type_cmbbox.SelectedIndex = 0;
             m_iItemSelected.Clear();
         }
@@ -599,18 +599,18 @@ namespace rentaLio
             {
                 // Same mapping as for sections: "none" = 0, "equal" = 1, "not equal" = 2.
                 if (l_label.condition == "none")
-                    widget_condition_cmbbox.SelectedIndex = 0;
+                    widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_none;
                 else if (l_label.condition == "equal")
-                    widget_condition_cmbbox.SelectedIndex = 1;
+                    widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_equal;
                 else if (l_label.condition == "not equal")
-                    widget_condition_cmbbox.SelectedIndex = 2;
+                    widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_not_equal;
 
                 widget_fieldcond_cmbbox.SelectedItem = l_label.cond_resource;
                 widget_valuecond_txtbox.Text = l_label.cond_value;
             }
             else
             {
-                widget_condition_cmbbox.SelectedIndex = 0;
+                widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_none;
                 widget_fieldcond_cmbbox.SelectedIndex = 0;
                 widget_valuecond_txtbox.Text = "";
             }

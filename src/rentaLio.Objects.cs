@@ -164,18 +164,18 @@ namespace rentaLio
                 // Condition text maps to combo index: none is 0, equal is 1, not equal is 2. Any
                 // other text leaves the index as it was.
                 if (new_label.condition == "none")
-                    widget_condition_cmbbox.SelectedIndex = 0;
+                    widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_none;
                 else if (new_label.condition == "equal")
-                    widget_condition_cmbbox.SelectedIndex = 1;
+                    widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_equal;
                 else if (new_label.condition == "not equal")
-                    widget_condition_cmbbox.SelectedIndex = 2;
+                    widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_not_equal;
 
                 widget_fieldcond_cmbbox.SelectedItem = new_label.cond_resource;
                 widget_valuecond_txtbox.Text = new_label.cond_value;
             }
             else
             {
-                widget_condition_cmbbox.SelectedIndex = 0;
+                widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_none;
                 widget_fieldcond_cmbbox.SelectedIndex = 0;
                 widget_valuecond_txtbox.Text = "";
             }

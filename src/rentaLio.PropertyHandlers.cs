@@ -467,19 +467,19 @@ namespace rentaLio
                     if (m_iItemSelected[i].type == types_items.lbl || m_iItemSelected[i].type == types_items.txtbox)
                     {
                         label_item label = m_lstLabels[m_iItemSelected[i].idx];
-                        label.cond_enable = widget_condition_cmbbox.SelectedIndex != 0;
+                        label.cond_enable = widget_condition_cmbbox.SelectedIndex != (int)cond_type.cond_none;
                         // The field list must have a selection here, since its item is read
                         // without a null check.
                         label.cond_resource = widget_fieldcond_cmbbox.SelectedItem.ToString();
                         switch (widget_condition_cmbbox.SelectedIndex)
                         {
-                            case 0:
+                            case (int)cond_type.cond_none:
                                 label.condition = "none";
                                 break;
-                            case 1:
+                            case (int)cond_type.cond_equal:
                                 label.condition = "equal";
                                 break;
-                            case 2:
+                            case (int)cond_type.cond_not_equal:
                                 label.condition = "not equal";
                                 break;
                         }
@@ -489,17 +489,17 @@ namespace rentaLio
                     else if (m_iItemSelected[i].type == types_items.picture)
                     {
                         picture_item picture = m_lstPictures[m_iItemSelected[i].idx];
-                        picture.cond_enable = widget_condition_cmbbox.SelectedIndex != 0;
+                        picture.cond_enable = widget_condition_cmbbox.SelectedIndex != (int)cond_type.cond_none;
                         picture.cond_resource = widget_fieldcond_cmbbox.SelectedItem.ToString();
                         switch (widget_condition_cmbbox.SelectedIndex)
                         {
-                            case 0:
+                            case (int)cond_type.cond_none:
                                 picture.condition = "none";
                                 break;
-                            case 1:
+                            case (int)cond_type.cond_equal:
                                 picture.condition = "equal";
                                 break;
-                            case 2:
+                            case (int)cond_type.cond_not_equal:
                                 picture.condition = "not equal";
                                 break;
                         }
@@ -578,19 +578,19 @@ namespace rentaLio
             if (m_bMoused && !m_bOpening && m_lstSections.Count() > 0)
             {
                 section_item section = m_lstSections[document_sections_tabs.SelectedIndex];
-                section.cond_enable = section_condition_cmbbox.SelectedIndex != 0;
+                section.cond_enable = section_condition_cmbbox.SelectedIndex != (int)cond_type.cond_none;
                 // Unlike the field handler, this reads the field without a null check, so the
                 // field list must have a selection.
                 section.cond_resource = section_fieldcond_cmbbox.SelectedItem.ToString();
                 switch (section_condition_cmbbox.SelectedIndex)
                 {
-                    case 0:
+                    case (int)cond_type.cond_none:
                         section.condition = "none";
                         break;
-                    case 1:
+                    case (int)cond_type.cond_equal:
                         section.condition = "equal";
                         break;
-                    case 2:
+                    case (int)cond_type.cond_not_equal:
                         section.condition = "not equal";
                         break;
                 }
@@ -638,21 +638,21 @@ namespace rentaLio
                 section_name_txtbox.Text = section_type_cmbbox.SelectedItem.ToString();
                 section_valuecond_txtbox.Text = section_type_cmbbox.SelectedItem.ToString();
                 section_fieldcond_cmbbox.SelectedIndex = 0;
-                section_condition_cmbbox.SelectedIndex = 1;
+                section_condition_cmbbox.SelectedIndex = (int)cond_type.cond_equal;
                 section_item section = m_lstSections[document_sections_tabs.SelectedIndex];
                 // The condition index was just set to 1, so this always gives cond_enable true and
                 // "equal".
-                section.cond_enable = section_condition_cmbbox.SelectedIndex != 0;
+                section.cond_enable = section_condition_cmbbox.SelectedIndex != (int)cond_type.cond_none;
                 section.cond_resource = section_fieldcond_cmbbox.SelectedItem.ToString();
                 switch (section_condition_cmbbox.SelectedIndex)
                 {
-                    case 0:
+                    case (int)cond_type.cond_none:
                         section.condition = "none";
                         break;
-                    case 1:
+                    case (int)cond_type.cond_equal:
                         section.condition = "equal";
                         break;
-                    case 2:
+                    case (int)cond_type.cond_not_equal:
                         section.condition = "not equal";
                         break;
                 }

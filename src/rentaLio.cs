@@ -258,8 +258,8 @@ namespace rentaLio
             widget_condition_cmbbox.Items.AddRange(m_collConditions);
             section_condition_cmbbox.Items.AddRange(m_collConditions);
 
-            widget_condition_cmbbox.SelectedIndex = 0;
-            section_condition_cmbbox.SelectedIndex = 0;
+            widget_condition_cmbbox.SelectedIndex = (int)cond_type.cond_none;
+            section_condition_cmbbox.SelectedIndex = (int)cond_type.cond_none;
 
             // Widget conditions choose among sale-line and total fields. Section conditions choose
             // among header fields only.
@@ -270,7 +270,7 @@ namespace rentaLio
             section_fieldcond_cmbbox.SelectedIndex = 0;
             // Setting SelectedIndex to 0 requires these combos to already hold items from the
             // designer, otherwise it throws ArgumentOutOfRangeException.
-            widget_orientation_cmbbox.SelectedIndex = 0;
+            widget_orientation_cmbbox.SelectedIndex = (int)orientation_type.horizontal;
             widget_font_cmbbox.SelectedIndex = 0;
 
             // Lets the form take a transparent BackColor and paint itself, which the transparent
@@ -358,7 +358,7 @@ namespace rentaLio
 
             section_valuecond_txtbox.Text       = "";
             section_fieldcond_cmbbox.SelectedIndex = 0;
-            section_condition_cmbbox.SelectedIndex = 0;
+            section_condition_cmbbox.SelectedIndex = (int)cond_type.cond_none;
             section_type_cmbbox.SelectedIndex = 0;
         }
 
