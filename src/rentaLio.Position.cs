@@ -28,14 +28,14 @@ namespace rentaLio {
 			int ibbCenter = (ibottom + itop) / 2;
 			// This holds half the section height, so the vertical offset lines the selection's
 			// centre up with the section's centre.
-			int isectionHeight = m_lstSections[document_sections_tabs.SelectedIndex].section.Height / 2;
+			int isectionCenter = m_lstSections[document_sections_tabs.SelectedIndex].section.Height / 2;
 
 			// With a right edge of 450 in a section 500 wide the offset is -50, so the group
 			// shifts right 50 and its right edge lands on the section width.
 			int idiffX = iright - isectionWidth;
 			// With top 100 and bottom 300 the centre is 200; in a section 600 high the offset is
 			// 200 - 300 = -100, so every widget moves down 100.
-			int idiffY = ibbCenter - isectionHeight;
+			int idiffY = ibbCenter - isectionCenter;
 
 			// The X and Y fields get the group's new left and top edges.
 			ileft = itop = 9000;
@@ -92,10 +92,10 @@ namespace rentaLio {
 			}
 
 			int isectionWidth = m_lstSections[document_sections_tabs.SelectedIndex].section.Width;
-			int isectionLastHeight = m_lstSections[document_sections_tabs.SelectedIndex].section.Height;
+			int isectionHeight = m_lstSections[document_sections_tabs.SelectedIndex].section.Height;
 
 			int idiffX = iright - isectionWidth;
-			int idiffY = ibottom - isectionLastHeight;
+			int idiffY = ibottom - isectionHeight;
 
 			ileft = itop = 9000;
 			for (int iI = 0; iI < m_iItemSelected.Count(); iI++) {
