@@ -465,6 +465,12 @@ namespace rentaLio
             // The last section is never removed, so index 0 always exists for the other handlers.
             if (m_lstSections.Count > 1)
             {
+                int l_iSection = document_sections_tabs.SelectedIndex;
+                // The removed section's objects go with its tab; those of the later sections keep
+                // the section_id of their section, which moves down one.
+                m_lstLabels = m_lstLabels.Where(l => l.section_id != l_iSection).Select(l => { if (l.section_id > l_iSection) l.section_id--; return l; }).ToList();
+                m_lstPictures = m_lstPictures.Where(p => p.section_id != l_iSection).Select(p => { if (p.section_id > l_iSection) p.section_id--; return p; }).ToList();
+                m_lstBoxes = m_lstBoxes.Where(b => b.section_id != l_iSection).Select(b => { if (b.section_id > l_iSection) b.section_id--; return b; }).ToList();
                 // The three parallel collections must drop the same index. Both lists are cleared
                 // before the tab page because removing the page changes SelectedIndex; removing
                 // the page first would make the lists drop a different entry.

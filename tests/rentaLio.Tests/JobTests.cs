@@ -80,6 +80,14 @@ namespace rentaLio.Tests
             d.Click("shortcut_removesection");
             Assert.Equal(1, d.Tabs.TabCount);
             Assert.Single(d.List("m_lstSections"));
+
+            // A removed section's objects go with it; the next section keeps its own.
+            d.Click("shortcut_addlabel");
+            d.Click("shortcut_addsection");
+            d.Click("shortcut_addbox");
+            d.Tabs.SelectedIndex = 0;
+            d.Click("shortcut_removesection");
+            Assert.Equal(new[] { "shape" }, SaveXml().SelectNodes("//section//item").Cast<XmlElement>().Select(e => e.GetAttribute("type")));
         }
 
         [Fact]
